@@ -1,0 +1,27 @@
+using System;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.Aec.DatabaseServices;
+
+namespace Autodesk.Aec.PropertyData.DatabaseServices
+{
+	/// <summary>
+	/// Base type for schedule cell formats; it adds nothing beyond access to the native pointer.
+	/// </summary>
+	[Autodesk.AutoCAD.Runtime.Wrapper("AecScheduleTableCellFormat")]
+	public class ScheduleTableCellFormat : Autodesk.Aec.DatabaseServices.ImpObject
+	{
+		internal unsafe new AecScheduleTableCellFormat* GetImpObj()
+		{
+			IntPtr ptr = base.UnmanagedObject;
+			void* pIntPtr = ptr.ToPointer();
+			GC.KeepAlive(this);
+			return ((AecScheduleTableCellFormat*)pIntPtr);
+		}
+
+		protected internal ScheduleTableCellFormat(IntPtr unmanagedPointer, bool autoDelete)
+			: base(unmanagedPointer, autoDelete)
+		{
+		}
+	}
+}

@@ -1,0 +1,276 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.Aec.DatabaseServices;
+using System.ComponentModel;
+
+namespace Autodesk.Aec.PropertyData.DatabaseServices
+{
+	/// <summary>
+	/// Cell format whose individual settings can be overridden; each Override property reports
+	/// whether a value is set, and the matching Clear method removes it.
+	/// </summary>
+	[Autodesk.AutoCAD.Runtime.Wrapper("AecScheduleTableCellFormatOverride")]
+	public class ScheduleTableCellFormatOverride : ScheduleTableCellFormat
+	{
+		internal unsafe new AecScheduleTableCellFormatOverride* GetImpObj()
+		{
+			IntPtr ptr = base.UnmanagedObject;
+			void* pIntPtr = ptr.ToPointer();
+			GC.KeepAlive(this);
+			return ((AecScheduleTableCellFormatOverride*)pIntPtr);
+		}
+
+		protected internal ScheduleTableCellFormatOverride(IntPtr unmanagedPointer, bool autoDelete)
+			: base(unmanagedPointer, autoDelete)
+		{
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool HasOverrides
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				// This reports whether any override is set, not one particular override.
+				if (!Module1.bee(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool OverrideTextStyleId
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.bed(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		public unsafe void ClearTextStyleIdOverride()
+		{
+			// Removes the override, so the text style comes from the default cell format again.
+			Module1.bec(GetImpObj());
+			GC.KeepAlive(this);
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool OverrideAlignment
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.beb(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		public unsafe void ClearAlignmentOverride()
+		{
+			Module1.bea(GetImpObj());
+			GC.KeepAlive(this);
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool OverrideWidth
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.bdz(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		public unsafe void ClearWidthOverride()
+		{
+			Module1.bdy(GetImpObj());
+			GC.KeepAlive(this);
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool OverrideHeight
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.bdx(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		public unsafe void ClearHeightOverride()
+		{
+			Module1.bdw(GetImpObj());
+			GC.KeepAlive(this);
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool OverrideGap
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.bdv(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		public unsafe void ClearGapOverride()
+		{
+			Module1.bdu(GetImpObj());
+			GC.KeepAlive(this);
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool OverrideRotationType
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.bdt(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		public unsafe void ClearRotationTypeOverride()
+		{
+			Module1.bds(GetImpObj());
+			GC.KeepAlive(this);
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool OverrideMatrixSymbolType
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.bdr(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		public unsafe void ClearMatrixSymbolTypeOverride()
+		{
+			Module1.bdq(GetImpObj());
+			GC.KeepAlive(this);
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool OverrideUseMatrixForTrueFalse
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.bdp(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		public unsafe void ClearUseMatrixForTrueFalseOverride()
+		{
+			Module1.bdo(GetImpObj());
+			GC.KeepAlive(this);
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe ScheduleTableCellFormat DefaultCellFormat
+		{
+			// Write-only; auto-delete is turned off before the native call because the override
+			// takes ownership of the passed format.
+			set
+			{
+				Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
+				AecScheduleTableCellFormatOverride* pImpObj = GetImpObj();
+				AecScheduleTableCellFormat* pFormat = value.GetImpObj();
+				Module1.bdm(pImpObj, pFormat);
+				GC.KeepAlive(this);
+			}
+		}
+	}
+
+}

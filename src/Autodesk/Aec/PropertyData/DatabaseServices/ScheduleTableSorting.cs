@@ -1,0 +1,151 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.Aec.DatabaseServices;
+using System.ComponentModel;
+
+namespace Autodesk.Aec.PropertyData.DatabaseServices
+{
+	/// <summary>
+	/// Sort and group settings for one schedule column; every setter passes the native status to
+	/// Interop.Check so a failure surfaces as an exception.
+	/// </summary>
+	[Autodesk.AutoCAD.Runtime.Wrapper("AecScheduleTableSorting")]
+	public class ScheduleTableSorting : Autodesk.Aec.DatabaseServices.ImpObject
+	{
+		internal unsafe new AecScheduleTableSorting* GetImpObj()
+		{
+			IntPtr ptr = base.UnmanagedObject;
+			void* pIntPtr = ptr.ToPointer();
+			GC.KeepAlive(this);
+			return ((AecScheduleTableSorting*)pIntPtr);
+		}
+
+		protected internal ScheduleTableSorting(IntPtr unmanagedPointer, bool autoDelete)
+			: base(unmanagedPointer, autoDelete)
+		{
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe SortOrder SortOrder
+		{
+			get
+			{
+				AecScheduleTableSorting.SortOrder imp = Module1.bfb(GetImpObj());
+				GC.KeepAlive(this);
+				// The native and managed SortOrder enums are cast by value, so their members must
+				// keep matching numeric values.
+				return (SortOrder)imp;
+			}
+			set
+			{
+				Interop.Check((int)Module1.bfa(GetImpObj(), (AecScheduleTableSorting.SortOrder)value));
+				GC.KeepAlive(this);
+			}
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool UseGroupHeader
+		{
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				Interop.Check((int)Module1.bey(GetImpObj(), value));
+				GC.KeepAlive(this);
+			}
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.bez(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe string GroupHeader
+		{
+			get
+			{
+				// The native string is copied into a new managed string, so the result stays valid
+				// after this object changes.
+				string result = new string(Module1.bex(GetImpObj()));
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool UseSubTotalHeader
+		{
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				Interop.Check((int)Module1.beu(GetImpObj(), value));
+				GC.KeepAlive(this);
+			}
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.bev(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe string SubTotalHeader
+		{
+			get
+			{
+				// Copied into a managed string, the same as GroupHeader.
+				string result = new string(Module1.bet(GetImpObj()));
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe bool FormulaColumn
+		{
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				Interop.Check((int)Module1.beq(GetImpObj(), value));
+				GC.KeepAlive(this);
+			}
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int imp;
+				if (!Module1.ber(GetImpObj()))
+				{
+					imp = 0;
+				}
+				else
+				{
+					imp = 1;
+				}
+				GC.KeepAlive(this);
+				return (byte)imp != 0;
+			}
+		}
+	}
+}

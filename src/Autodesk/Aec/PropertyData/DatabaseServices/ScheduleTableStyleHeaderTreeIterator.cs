@@ -1,0 +1,69 @@
+using Autodesk.AutoCAD.Runtime;
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Aec.PropertyData.DatabaseServices
+{
+  /// <summary>
+  /// Wraps the native cursor that walks a table style's header tree. The node order comes from the
+  /// native side.
+  /// </summary>
+  [Wrapper("AecScheduleTableStyleHeaderTreeIterator")]
+  public class ScheduleTableStyleHeaderTreeIterator : DisposableWrapper
+  {
+    internal unsafe AecScheduleTableStyleHeaderTreeIterator* GetImpObj()
+    {
+      IntPtr unmanagedObject = UnmanagedObject;
+      void* voidPointer = unmanagedObject.ToPointer();
+      GC.KeepAlive((object) this);
+      return (AecScheduleTableStyleHeaderTreeIterator*) voidPointer;
+    }
+
+    internal static ScheduleTableStyleHeaderTreeIterator Create(
+      IntPtr unmanagedPointer,
+      [MarshalAs(UnmanagedType.U1)] bool bAutoDelete)
+    {
+      return new ScheduleTableStyleHeaderTreeIterator(unmanagedPointer, bAutoDelete);
+    }
+
+    protected internal ScheduleTableStyleHeaderTreeIterator(
+      IntPtr unmanagedPointer,
+      [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+      : base(unmanagedPointer, autoDelete)
+    {
+    }
+
+    /// <summary>
+    /// Returns null when the walk is exhausted. Each node returned is a wrapper that does not own
+    /// its node.
+    /// </summary>
+    public unsafe ScheduleTableStyleHeaderNode GetNext()
+    {
+      AecScheduleTableStyleHeaderNode* nodePtr = Module1.bhi(this.GetImpObj());
+      if (nodePtr != null)
+      {
+        IntPtr unmanagedObject = new IntPtr((void*) nodePtr);
+        // The native node is wrapped with autoDelete false, so disposing the returned node never
+        // frees memory that still belongs to the tree.
+        ScheduleTableStyleHeaderNode tableStyleHeaderNode = (ScheduleTableStyleHeaderNode) RXObject.Create(unmanagedObject, false);
+        GC.KeepAlive((object) this);
+        return tableStyleHeaderNode;
+      }
+      GC.KeepAlive((object) this);
+      return (ScheduleTableStyleHeaderNode) null;
+    }
+
+    public unsafe void Reset()
+    {
+      // Rewinds the native cursor so the next GetNext call starts the walk over.
+      Module1.bhh(this.GetImpObj());
+      GC.KeepAlive((object) this);
+    }
+
+    public unsafe void Dump()
+    {
+      Module1.bhg(this.GetImpObj());
+      GC.KeepAlive((object) this);
+    }
+  }
+}

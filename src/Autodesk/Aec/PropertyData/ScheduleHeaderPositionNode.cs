@@ -1,0 +1,72 @@
+using System;
+using System.ComponentModel;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.Aec.PropertyData
+{
+	/// <summary>
+	/// Wraps a native header position node; Position reads back a new copy of the stored position.
+	/// </summary>
+	[Autodesk.AutoCAD.Runtime.Wrapper("AecScheduleHeaderPositionNode")]
+	public class ScheduleHeaderPositionNode : DisposableWrapper
+	{
+		internal unsafe new AecScheduleHeaderPositionNode* GetImpObj()
+		{
+			IntPtr ptr = base.UnmanagedObject;
+			void* pIntPtr = ptr.ToPointer();
+			GC.KeepAlive(this);
+			return ((AecScheduleHeaderPositionNode*)pIntPtr);
+		}
+
+		internal static ScheduleHeaderPositionNode Create(IntPtr unmanagedPointer, bool autoDelete)
+		{
+			return new ScheduleHeaderPositionNode(unmanagedPointer, autoDelete);
+		}
+
+		protected internal ScheduleHeaderPositionNode(IntPtr unmanagedPointer, bool autoDelete)
+			: base(unmanagedPointer, autoDelete)
+		{
+		}
+
+		[Category("Miscellaneous")]
+		public unsafe ScheduleTableHeaderPosition Position
+		{
+			get
+			{
+				AecScheduleTableHeaderPosition* buffer;
+				AecScheduleTableHeaderPosition* position;
+				// A 40-byte native buffer is allocated for one position object that the native
+				// call fills in.
+				buffer = (AecScheduleTableHeaderPosition*)Module1.@new(40uL);
+				bool constructed = false;
+				try
+				{
+					if (buffer != null)
+					{
+						position = Module1.adu(GetImpObj(), buffer);
+					}
+					else
+					{
+						position = null;
+					}
+					constructed = true;
+				}
+				finally
+				{
+					// If the native call throws, the buffer is freed here; on success the returned
+					// object keeps it.
+					if (!constructed)
+					{
+						Module1.delete(buffer, 40uL);
+					}
+				}
+				IntPtr unmanagedPointer = (IntPtr)(void*)position;
+				// Wrapped with autoDelete false, so this buffer is not freed when the returned
+				// wrapper is disposed.
+				ScheduleTableHeaderPosition impResult = new ScheduleTableHeaderPosition(unmanagedPointer, false);
+				GC.KeepAlive(this);
+				return impResult;
+			}
+		}
+	}
+}

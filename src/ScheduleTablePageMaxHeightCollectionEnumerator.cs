@@ -1,0 +1,55 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Index-based enumerator. It reads Count on every step, so the collection is not snapshotted and
+/// changes during iteration change what is visited.
+/// </summary>
+internal class ScheduleTablePageMaxHeightCollectionEnumerator : IEnumerator
+{
+  private Autodesk.Aec.PropertyData.DatabaseServices.ScheduleTablePageMaxHeightCollection m_col;
+  private int m_i;
+
+  object IEnumerator.Current => (object) this.Current;
+
+  public ScheduleTablePageMaxHeightCollectionEnumerator(
+    Autodesk.Aec.PropertyData.DatabaseServices.ScheduleTablePageMaxHeightCollection col)
+  {
+    this.m_col = col;
+    // The index starts at -1, so Current throws until MoveNext has been called once.
+    this.m_i = -1;
+  }
+
+  public double Current
+  {
+    get
+    {
+      if (this.m_i >= 0)
+      {
+        int i = this.m_i;
+        Autodesk.Aec.PropertyData.DatabaseServices.ScheduleTablePageMaxHeightCollection col = this.m_col;
+        if (i < col.Count)
+        {
+          double num = col[this.m_i];
+          GC.KeepAlive((object) this);
+          return num;
+        }
+      }
+      // Reached before the first MoveNext and after the end, as IEnumerator requires.
+      throw new InvalidOperationException();
+    }
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  public virtual bool MoveNext()
+  {
+    int num1 = this.m_i + 1;
+    this.m_i = num1;
+    int num2 = num1 < this.m_col.Count ? 1 : 0;
+    GC.KeepAlive((object) this);
+    return num2 != 0;
+  }
+
+  public virtual void Reset() => this.m_i = -1;
+}
