@@ -1,13 +1,7 @@
 using System;
-using System.Windows.Forms;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.Colors;
 
-using Acad = Autodesk.AutoCAD.ApplicationServices.Application;
-using Microsoft.VisualC;
 
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime;
-using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 
 namespace Autodesk.Aec.PropertyData

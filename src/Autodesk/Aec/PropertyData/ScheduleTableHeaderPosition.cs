@@ -1,8 +1,6 @@
 using System;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Geometry;
-using Autodesk.Aec.Geometry;
 
 namespace Autodesk.Aec.PropertyData
 {

@@ -4,8 +4,6 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Geometry;
-using Autodesk.Aec.Geometry;
 
 namespace Autodesk.Aec.PropertyData
 {
@@ -137,6 +135,61 @@ namespace Autodesk.Aec.PropertyData
         /// </summary>
         [Category("Miscellaneous")]
         public partial object this[int index] { get; private set; }
+
+        public partial object this[int index]
+        {
+            get
+            {
+                if (index < 0 || index >= Count)
+                {
+                    throw new System.ArgumentOutOfRangeException("index");
+                }
+                object _Result;
+                unsafe
+                {
+                    double number;
+                    char* text;
+                    // The native value comes back with its kind: int, double, string or bool.
+                    switch ((char)Module1.AecScheduleTableUniqueVariantArray_GetAt(GetImpObj(), index, &number, &text))
+                    {
+                        case 'i': _Result = (int)number; break;
+                        case 's': _Result = new string(text); break;
+                        case 'b': _Result = number != 0; break;
+                        default: _Result = number; break;
+                    }
+                }
+                System.GC.KeepAlive(this);
+                return _Result;
+            }
+            private set
+            {
+            }
+        }
+
+        /// <summary>
+        /// Like Insert and Remove, Add through IList changes nothing; it returns -1.
+        /// </summary>
+        int IList.Add(object value)
+        {
+            return -1;
+        }
+
+        bool IList.Contains(object value)
+        {
+            return ((IList)this).IndexOf(value) >= 0;
+        }
+
+        int IList.IndexOf(object value)
+        {
+            for (int i = 0; i < Count; ++i)
+            {
+                if (object.Equals(this[i], value))
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
 
         public bool IsFixedSize
         {

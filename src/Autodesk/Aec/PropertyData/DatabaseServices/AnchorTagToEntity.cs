@@ -2,8 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.Internal;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.DatabaseServices;
 using RXObject = Autodesk.AutoCAD.Runtime.RXObject;
 

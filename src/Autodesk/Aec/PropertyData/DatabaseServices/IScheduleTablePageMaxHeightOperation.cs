@@ -1,6 +1,5 @@
 using System.Runtime.Remoting;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.ApplicationServices;
 
 namespace Autodesk.Aec.PropertyData.DatabaseServices
 {

@@ -2,9 +2,7 @@ using System.Runtime.Remoting;
 
 using Autodesk.AutoCAD.DatabaseServices;
 using ADB = Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.ApplicationServices;
 
 
 namespace Autodesk.Aec.PropertyData.DatabaseServices

@@ -1,8 +1,5 @@
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.Internal;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 
 namespace Autodesk.Aec.PropertyData.DatabaseServices

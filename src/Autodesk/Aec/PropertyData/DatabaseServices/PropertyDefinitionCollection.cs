@@ -196,6 +196,45 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		}
 
 		/// <summary>
+		/// Determines whether the collection contains the property definition object.
+		/// </summary>
+		/// <param name="value">The property definition object to find.</param>
+		public bool Contains(PropertyDefinition value)
+		{
+			return IndexOf(value) >= 0;
+		}
+
+		/// <summary>
+		/// Returns the index of the property definition object in the collection, or -1 when it is not there.
+		/// </summary>
+		/// <param name="value">The property definition object to find.</param>
+		public int IndexOf(PropertyDefinition value)
+		{
+			// Wrappers are made anew on every read, so definitions are compared by native object.
+			for (int i = 0; i < Count; i++)
+			{
+				if (this[i].UnmanagedObject == value.UnmanagedObject)
+				{
+					return i;
+				}
+			}
+			return -1;
+		}
+
+		/// <summary>
+		/// Removes the property definition object from the collection, if it is there.
+		/// </summary>
+		/// <param name="value">The property definition object to remove.</param>
+		public void Remove(PropertyDefinition value)
+		{
+			int index = IndexOf(value);
+			if (index >= 0)
+			{
+				RemoveAt(index);
+			}
+		}
+
+		/// <summary>
 		/// Removes the property definition object at the specified index from the collection.
 		/// </summary>
 		/// <param name="index">The zero-based index of the property definition object to remove from the collection.</param>

@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.Internal;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.DatabaseServices;
 using RXObject = Autodesk.AutoCAD.Runtime.RXObject;
 
@@ -12,7 +10,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 {
     /// <summary>
     /// Managed wrapper over the native AecPropertyDefFormula object. Formula text goes through
-    /// members inherited from PropertyDefinition rather than through a dedicated native call.
+    /// DisplayString and createPosDataMap, which read and parse it on the native definition.
     /// </summary>
     [Wrapper("AecPropertyDefFormula")]
     public sealed class PropertyDefinitionFormula : PropertyDefinition
@@ -36,6 +34,29 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         {
         }
         /// <summary>
+        /// The formula text stored on the native definition.
+        /// </summary>
+        private unsafe string DisplayString
+        {
+            get
+            {
+                string result = new string(Module1.AecPropertyDefFormula_DisplayString_get(GetImpObj()));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Parses the formula and, when it parses, stores it on the native definition.
+        /// </summary>
+        private unsafe bool createPosDataMap(string formulaString)
+        {
+            bool result = Module1.AecPropertyDefFormula_createPosDataMap(GetImpObj(), formulaString);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
         /// Held only on the managed wrapper and never sent to native code, so its value is lost
         /// when the wrapper is recreated and is not saved with the drawing.
         /// </summary>
@@ -50,7 +71,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         public string GetFormulaString()
         {
 
-                // The formula text is whatever the inherited DisplayString returns.
+                // The formula text is whatever DisplayString returns.
                 return 
                 this.DisplayString;
             }
@@ -62,7 +83,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         public bool SetFormulaString(string formulaString)
         {
 
-                // The returned flag is whatever the inherited createPosDataMap reports for this
+                // The returned flag is whatever createPosDataMap reports for this
                 // string.
                 return 
                 this.createPosDataMap(formulaString);

@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.Internal;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.DatabaseServices;
 using RXObject = Autodesk.AutoCAD.Runtime.RXObject;
 

@@ -179,6 +179,46 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		}
 
 		/// <summary>
+		/// Gets the number of property set data objects in the collection. (read-only)
+		/// </summary>
+		[Category("Miscellaneous")]
+		public unsafe int Count
+		{
+			get
+			{
+				int result = Module1.AecDbPropertySet_Count_get(m_pInstance.GetImpObj());
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		/// <summary>
+		/// Determines whether the collection contains the property set data object.
+		/// </summary>
+		/// <param name="value">Property set data object.</param>
+		public bool Contains(PropertySetData value)
+		{
+			return IndexOf(value) >= 0;
+		}
+
+		/// <summary>
+		/// Returns the index of the property set data object in the collection, or -1 when it is not there.
+		/// </summary>
+		/// <param name="value">Property set data object.</param>
+		public int IndexOf(PropertySetData value)
+		{
+			// Wrappers are made anew on every read, so property data are compared by native object.
+			for (int i = 0; i < Count; i++)
+			{
+				if (this[i].UnmanagedObject == value.UnmanagedObject)
+				{
+					return i;
+				}
+			}
+			return -1;
+		}
+
+		/// <summary>
 		/// Gets the property set data object with the specified index.
 		/// </summary>
 		/// <param name="index">Index of the property set data object in the collection.</param>

@@ -3,13 +3,8 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Autodesk.Aec;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.Interop;
-using Autodesk.AutoCAD.Interop.Common;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Geometry;
-using Autodesk.Aec.Geometry;
 using Autodesk.Aec.DatabaseServices;
-using Autodesk.Aec.Interop.DatabaseServices;
 
 namespace Autodesk.Aec.PropertyData.DatabaseServices
 {
@@ -831,6 +826,56 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         )
         {
             SetAt(index, value);
+        }
+
+        unsafe virtual internal double GetAt(
+            int index
+        )
+        {
+            double _Result = Module1.AecDbScheduleTable_ScheduleTablePageMaxHeightOperation_GetAt(GetImpObj(), index);
+            System.GC.KeepAlive(this);
+            return _Result;
+        }
+        double IScheduleTablePageMaxHeightOperation.GetAt(
+            int index
+        )
+        {
+            return GetAt(index);
+        }
+
+        unsafe virtual internal int GetCount()
+        {
+            int _Result = Module1.AecDbScheduleTable_ScheduleTablePageMaxHeightOperation_GetCount(GetImpObj());
+            System.GC.KeepAlive(this);
+            return _Result;
+        }
+        int IScheduleTablePageMaxHeightOperation.GetCount(
+        )
+        {
+            return GetCount();
+        }
+
+        /// <summary>
+        /// The index of the first height equal to the value, or -1 when there is none.
+        /// </summary>
+        virtual internal int IndexOf(
+            double value
+        )
+        {
+            for (int i = 0; i < GetCount(); i++)
+            {
+                if (GetAt(i) == value)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+        int IScheduleTablePageMaxHeightOperation.IndexOf(
+            double value
+        )
+        {
+            return IndexOf(value);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.Aec.DatabaseServices;
 using System.ComponentModel;

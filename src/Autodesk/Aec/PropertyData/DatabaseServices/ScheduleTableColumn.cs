@@ -1,5 +1,4 @@
 using System;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.Aec.DatabaseServices;
 using System.ComponentModel;

@@ -3,14 +3,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 	using System;
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using Autodesk.Aec.Geometry;
-	using Autodesk.Aec.XRefOperations;
 	using Autodesk.Aec.PropertyData;
-	using Autodesk.AutoCAD.Interop;
-	using Autodesk.AutoCAD.Interop.Common;
 	using Autodesk.AutoCAD.DatabaseServices;
 	using Autodesk.AutoCAD.Runtime;
-	using Autodesk.AutoCAD.Geometry;
 	using aecInterop = global::AecPropDataMgdInterop;
 	using objInterop = global::AecPropDataMgdInterop;
 
@@ -221,6 +216,18 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			return this.IndexOf(value);
 		}
 		
+		internal virtual unsafe int IndexOf(ObjectId propSetDefId, int propId)
+		{
+			// Finds the column that shows this property of this property set definition.
+			var returnValue = aec_db_schedtblstyle_get_column_index_by_property(GetImpObj(), propSetDefId.OldIdPtr, propId);
+			GC.KeepAlive(this);
+			return returnValue;
+		}
+		int IScheduleTableStyleColumnOperation.IndexOf(ObjectId propSetDefId, int propId)
+		{
+			return this.IndexOf(propSetDefId, propId);
+		}
+		
 		internal virtual unsafe void Prepend(ScheduleTableStyleColumn value)
 		{
 			// Prepend is an insert at index 0, with the same ownership handoff as Insert.
@@ -320,6 +327,25 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		void IScheduleTableSortingOperation.Swap(int index1, int index2)
 		{
 			this.SwapSortings(index1, index2);
+		}
+		
+		internal virtual unsafe int IndexOfSorting(ScheduleTableSorting value)
+		{
+			// Sortings are compared by native object, since each read makes a new wrapper.
+			for (int i = 0; i < GetSortingCount(); i++)
+			{
+				if (new System.IntPtr(aec_db_schedtblstyle_get_sorting_at(GetImpObj(), i)) == value.UnmanagedObject)
+				{
+					GC.KeepAlive(this);
+					return i;
+				}
+			}
+			GC.KeepAlive(this);
+			return -1;
+		}
+		int IScheduleTableSortingOperation.IndexOf(ScheduleTableSorting value)
+		{
+			return this.IndexOfSorting(value);
 		}
 		
 		[Category("Miscellaneous")]
@@ -558,112 +584,115 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			GC.KeepAlive(this);
 		}
 #pragma warning disable
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_title@@YAPEA_WPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_title")]
 		extern private static unsafe char* aec_db_schedtblstyle_get_title([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_matrix_definition@@YAPEAVAecScheduleTableStyleHeaderTree@@PEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_matrix_definition")]
 		extern private static unsafe aecInterop.AecScheduleTableStyleHeaderTree* aec_db_schedtblstyle_get_matrix_definition([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_add_column@@YAJPEAVAecDbScheduleTableStyle@@PEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_add_column")]
 		extern private static unsafe int aec_db_schedtblstyle_add_column([In()]aecInterop.AecDbScheduleTableStyle * pObj, [In()]aecInterop.AecScheduleTableStyleColumn * column);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_insert_column@@YAJPEAVAecDbScheduleTableStyle@@HPEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_insert_column")]
 		extern private static unsafe int aec_db_schedtblstyle_insert_column([In()]aecInterop.AecDbScheduleTableStyle * pObj, int index, [In()]aecInterop.AecScheduleTableStyleColumn * column);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_remove_column_at@@YAXPEAVAecDbScheduleTableStyle@@H@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_remove_column_at")]
 		extern private static unsafe void aec_db_schedtblstyle_remove_column_at([In()]aecInterop.AecDbScheduleTableStyle * pObj, int index);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_column_at@@YAPEAVAecScheduleTableStyleColumn@@PEAVAecDbScheduleTableStyle@@H@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_column_at")]
 		extern private static unsafe aecInterop.AecScheduleTableStyleColumn* aec_db_schedtblstyle_get_column_at([In()]aecInterop.AecDbScheduleTableStyle * pObj, int index);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_column_count@@YAHPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_column_count")]
 		extern private static unsafe int aec_db_schedtblstyle_get_column_count([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_column_index@@YAHPEAVAecDbScheduleTableStyle@@PEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_column_index")]
 		extern private static unsafe int aec_db_schedtblstyle_get_column_index([In()]aecInterop.AecDbScheduleTableStyle * pObj, [In()]aecInterop.AecScheduleTableStyleColumn * value);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_add_sorting@@YAJPEAVAecDbScheduleTableStyle@@PEAVAecScheduleTableSorting@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_column_index_by_property")]
+		extern private static unsafe int aec_db_schedtblstyle_get_column_index_by_property([In()]aecInterop.AecDbScheduleTableStyle * pObj, System.IntPtr propSetDefId, int propId);
+		
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_add_sorting")]
 		extern private static unsafe int aec_db_schedtblstyle_add_sorting([In()]aecInterop.AecDbScheduleTableStyle * pObj, [In()]aecInterop.AecScheduleTableSorting * sorting);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_insert_sorting@@YAJPEAVAecDbScheduleTableStyle@@HPEAVAecScheduleTableSorting@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_insert_sorting")]
 		extern private static unsafe int aec_db_schedtblstyle_insert_sorting([In()]aecInterop.AecDbScheduleTableStyle * pObj, int index, [In()]aecInterop.AecScheduleTableSorting * sorting);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_remove_sorting_at@@YAXPEAVAecDbScheduleTableStyle@@H@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_remove_sorting_at")]
 		extern private static unsafe void aec_db_schedtblstyle_remove_sorting_at([In()]aecInterop.AecDbScheduleTableStyle * pObj, int index);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_sorting_at@@YAPEAVAecScheduleTableSorting@@PEAVAecDbScheduleTableStyle@@H@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_sorting_at")]
 		extern private static unsafe aecInterop.AecScheduleTableSorting* aec_db_schedtblstyle_get_sorting_at([In()]aecInterop.AecDbScheduleTableStyle * pObj, int index);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_sortings_count@@YAHPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_sortings_count")]
 		extern private static unsafe int aec_db_schedtblstyle_get_sortings_count([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_swap_sortings@@YAXPEAVAecDbScheduleTableStyle@@HH@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_swap_sortings")]
 		extern private static unsafe void aec_db_schedtblstyle_swap_sortings([In()]aecInterop.AecDbScheduleTableStyle * pObj, int i, int j);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_set_applies_to_all@@YAJPEAVAecDbScheduleTableStyle@@_N@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_set_applies_to_all")]
 		extern private static unsafe int aec_db_schedtblstyle_set_applies_to_all([In()]aecInterop.AecDbScheduleTableStyle * pObj, [MarshalAs(UnmanagedType.I1)]bool applyToAll);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_applies_to_all@@YA_NPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_applies_to_all")]
 		extern private static unsafe byte aec_db_schedtblstyle_applies_to_all([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_classification_filter_collection@@YAPEAVAecClassificationCollection@@PEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_classification_filter_collection")]
 		extern private static unsafe aecInterop.AecClassificationCollection* aec_db_schedtblstyle_get_classification_filter_collection([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_cell_format@@YAPEAVAecScheduleTableCellFormat@@PEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_cell_format")]
 		extern private static unsafe aecInterop.AecScheduleTableCellFormat* aec_db_schedtblstyle_get_cell_format([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_header_format@@YAPEAVAecScheduleTableCellFormat@@PEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_header_format")]
 		extern private static unsafe aecInterop.AecScheduleTableCellFormat* aec_db_schedtblstyle_get_header_format([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_matrix_header_format@@YAPEAVAecScheduleTableCellFormat@@PEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_matrix_header_format")]
 		extern private static unsafe aecInterop.AecScheduleTableCellFormat* aec_db_schedtblstyle_get_matrix_header_format([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_group_header_format@@YAPEAVAecScheduleTableCellFormat@@PEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_group_header_format")]
 		extern private static unsafe aecInterop.AecScheduleTableCellFormat* aec_db_schedtblstyle_get_group_header_format([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_total_format@@YAPEAVAecScheduleTableCellFormat@@PEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_total_format")]
 		extern private static unsafe aecInterop.AecScheduleTableCellFormat* aec_db_schedtblstyle_get_total_format([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_format@@YAPEAVAecScheduleTableCellFormat@@PEAVAecDbScheduleTableStyle@@H@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_format")]
 		extern private static unsafe aecInterop.AecScheduleTableCellFormat* aec_db_schedtblstyle_get_format([In()]aecInterop.AecDbScheduleTableStyle * pObj, int column);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_title_format@@YAPEAVAecScheduleTableCellFormat@@PEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_title_format")]
 		extern private static unsafe aecInterop.AecScheduleTableCellFormat* aec_db_schedtblstyle_get_title_format([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_has_quantity_column@@YA_NPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_has_quantity_column")]
 		extern private static unsafe byte aec_db_schedtblstyle_has_quantity_column([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_has_formula_column@@YA_NPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_has_formula_column")]
 		extern private static unsafe byte aec_db_schedtblstyle_has_formula_column([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_quantity_column_number@@YAHPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_quantity_column_number")]
 		extern private static unsafe int aec_db_schedtblstyle_get_quantity_column_number([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_add_quantity_column@@YAXPEAVAecDbScheduleTableStyle@@PEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_add_quantity_column")]
 		extern private static unsafe void aec_db_schedtblstyle_add_quantity_column([In()]aecInterop.AecDbScheduleTableStyle * pObj, [In()]aecInterop.AecScheduleTableStyleColumn * column);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_add_formula_column@@YAXPEAVAecDbScheduleTableStyle@@PEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_add_formula_column")]
 		extern private static unsafe void aec_db_schedtblstyle_add_formula_column([In()]aecInterop.AecDbScheduleTableStyle * pObj, [In()]aecInterop.AecScheduleTableStyleColumn * column);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_is_quantity_column@@YA_NPEAVAecDbScheduleTableStyle@@PEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_is_quantity_column")]
 		extern private static unsafe byte aec_db_schedtblstyle_is_quantity_column([In()]aecInterop.AecDbScheduleTableStyle * pObj, [In()]aecInterop.AecScheduleTableStyleColumn * column);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_is_formula_column@@YA_NPEAVAecDbScheduleTableStyle@@PEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_is_formula_column")]
 		extern private static unsafe byte aec_db_schedtblstyle_is_formula_column([In()]aecInterop.AecDbScheduleTableStyle * pObj, [In()]aecInterop.AecScheduleTableStyleColumn * column);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_formula_column_total_number@@YAHPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_formula_column_total_number")]
 		extern private static unsafe int aec_db_schedtblstyle_get_formula_column_total_number([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_get_next_formula_id@@YAHPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_get_next_formula_id")]
 		extern private static unsafe int aec_db_schedtblstyle_get_next_formula_id([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_set_repeat_first_column@@YAJPEAVAecDbScheduleTableStyle@@_N@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_set_repeat_first_column")]
 		extern private static unsafe int aec_db_schedtblstyle_set_repeat_first_column([In()]aecInterop.AecDbScheduleTableStyle * pObj, [MarshalAs(UnmanagedType.I1)]bool value);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_repeat_first_column@@YA_NPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_repeat_first_column")]
 		extern private static unsafe byte aec_db_schedtblstyle_repeat_first_column([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_set_validity_flags@@YAJPEAVAecDbScheduleTableStyle@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_set_validity_flags")]
 		extern private static unsafe int aec_db_schedtblstyle_set_validity_flags([In()]aecInterop.AecDbScheduleTableStyle * pObj);
 #pragma warning restore
 	} // ScheduleTableStyle

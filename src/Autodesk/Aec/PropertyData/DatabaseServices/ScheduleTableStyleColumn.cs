@@ -3,14 +3,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 	using System;
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using Autodesk.Aec.Geometry;
-	using Autodesk.Aec.XRefOperations;
 	using Autodesk.Aec.PropertyData;
-	using Autodesk.AutoCAD.Interop;
-	using Autodesk.AutoCAD.Interop.Common;
 	using Autodesk.AutoCAD.DatabaseServices;
 	using Autodesk.AutoCAD.Runtime;
-	using Autodesk.AutoCAD.Geometry;
 	using aecInterop = global::AecPropDataMgdInterop;
 	using objInterop = global::AecPropDataMgdInterop;
 
@@ -216,58 +211,58 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			}
 		}
 #pragma warning disable
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_get_property_id@@YAJPEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_get_property_id")]
 		extern private static unsafe int aec_db_schedtblstyle_column_get_property_id([In()]aecInterop.AecScheduleTableStyleColumn * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_set_property_id@@YAJPEAVAecScheduleTableStyleColumn@@K@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_set_property_id")]
 		extern private static unsafe int aec_db_schedtblstyle_column_set_property_id([In()]aecInterop.AecScheduleTableStyleColumn * pObj, uint id);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_get_matrix@@YA_NPEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_get_matrix")]
 		extern private static unsafe byte aec_db_schedtblstyle_column_get_matrix([In()]aecInterop.AecScheduleTableStyleColumn * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_set_matrix@@YAJPEAVAecScheduleTableStyleColumn@@_N@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_set_matrix")]
 		extern private static unsafe int aec_db_schedtblstyle_column_set_matrix([In()]aecInterop.AecScheduleTableStyleColumn * pObj, [MarshalAs(UnmanagedType.I1)]bool value);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_set_matrix_column_max@@YAJPEAVAecScheduleTableStyleColumn@@F@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_set_matrix_column_max")]
 		extern private static unsafe int aec_db_schedtblstyle_column_set_matrix_column_max([In()]aecInterop.AecScheduleTableStyleColumn * pObj, short value);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_get_matrix_column_max@@YAFPEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_get_matrix_column_max")]
 		extern private static unsafe short aec_db_schedtblstyle_column_get_matrix_column_max([In()]aecInterop.AecScheduleTableStyleColumn * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_get_total@@YA_NPEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_get_total")]
 		extern private static unsafe byte aec_db_schedtblstyle_column_get_total([In()]aecInterop.AecScheduleTableStyleColumn * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_set_total@@YAJPEAVAecScheduleTableStyleColumn@@_N@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_set_total")]
 		extern private static unsafe int aec_db_schedtblstyle_column_set_total([In()]aecInterop.AecScheduleTableStyleColumn * pObj, [MarshalAs(UnmanagedType.I1)]bool value);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_set_formula_total@@YAJPEAVAecScheduleTableStyleColumn@@_N@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_set_formula_total")]
 		extern private static unsafe int aec_db_schedtblstyle_column_set_formula_total([In()]aecInterop.AecScheduleTableStyleColumn * pObj, [MarshalAs(UnmanagedType.I1)]bool value);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_get_formula_total@@YA_NPEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_get_formula_total")]
 		extern private static unsafe byte aec_db_schedtblstyle_column_get_formula_total([In()]aecInterop.AecScheduleTableStyleColumn * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_set_column_type@@YAJPEAVAecScheduleTableStyleColumn@@W4ColType@AecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_set_column_type")]
 		extern private static unsafe int aec_db_schedtblstyle_column_set_column_type([In()]aecInterop.AecScheduleTableStyleColumn * pObj, aecInterop.AecScheduleTableStyleColumn.ColType type);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_get_column_type@@YA?AW4ColType@AecScheduleTableStyleColumn@@PEAV1@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_get_column_type")]
 		extern private static unsafe aecInterop.AecScheduleTableStyleColumn.ColType aec_db_schedtblstyle_column_get_column_type([In()]aecInterop.AecScheduleTableStyleColumn * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_set_cell_format_ovr@@YAJPEAVAecScheduleTableStyleColumn@@PEAVAecScheduleTableCellFormatOverride@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_set_cell_format_ovr")]
 		extern private static unsafe int aec_db_schedtblstyle_column_set_cell_format_ovr([In()]aecInterop.AecScheduleTableStyleColumn * pObj, [In()]aecInterop.AecScheduleTableCellFormatOverride * value);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_check_property_id@@YAJPEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_check_property_id")]
 		extern private static unsafe int aec_db_schedtblstyle_column_check_property_id([In()]aecInterop.AecScheduleTableStyleColumn * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_is_property_valid@@YA_NPEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_is_property_valid")]
 		extern private static unsafe byte aec_db_schedtblstyle_column_is_property_valid([In()]aecInterop.AecScheduleTableStyleColumn * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_set_hide_column@@YAJPEAVAecScheduleTableStyleColumn@@_N@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_set_hide_column")]
 		extern private static unsafe int aec_db_schedtblstyle_column_set_hide_column([In()]aecInterop.AecScheduleTableStyleColumn * pObj, [MarshalAs(UnmanagedType.I1)]bool value);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_get_hide_column@@YA_NPEAVAecScheduleTableStyleColumn@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_get_hide_column")]
 		extern private static unsafe byte aec_db_schedtblstyle_column_get_hide_column([In()]aecInterop.AecScheduleTableStyleColumn * pObj);
 		
-		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="?aec_db_schedtblstyle_column_set_formula@@YAJPEAVAecScheduleTableStyleColumn@@PEAVAecPropertyDefFormula@@@Z")]
+		[DllImport(objInterop.dll, CallingConvention = CallingConvention.Cdecl, EntryPoint="aec_db_schedtblstyle_column_set_formula")]
 		extern private static unsafe int aec_db_schedtblstyle_column_set_formula([In()]aecInterop.AecScheduleTableStyleColumn * pObj, [In()]aecInterop.AecPropertyDefFormula * value);
 #pragma warning restore
 	} // ScheduleTableStyleColumn

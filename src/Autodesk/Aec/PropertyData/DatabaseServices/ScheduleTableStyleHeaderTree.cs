@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.Aec.DatabaseServices;
 using System.ComponentModel;
@@ -277,6 +276,18 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		int IScheduleTableStyleColumnOperation.IndexOf(ScheduleTableStyleColumn value)
 		{
 			return IndexOf(value);
+		}
+
+		internal virtual unsafe int IndexOf(Autodesk.AutoCAD.DatabaseServices.ObjectId propSetDefId, int propId)
+		{
+			int imp = Module1.AecScheduleTableStyleHeaderTree_IndexOf(GetImpObj(), propSetDefId.OldIdPtr, propId);
+			GC.KeepAlive(this);
+			return imp;
+		}
+
+		int IScheduleTableStyleColumnOperation.IndexOf(Autodesk.AutoCAD.DatabaseServices.ObjectId propSetDefId, int propId)
+		{
+			return IndexOf(propSetDefId, propId);
 		}
 
 		internal virtual unsafe void Prepend(ScheduleTableStyleColumn value)
