@@ -58,8 +58,10 @@ static Obj* obj(Obj* o, const std::string& k)
     auto i = o->vals.find(k);
     return i == o->vals.end() ? nullptr : i->second.obj;
 }
+// An object the API set reads back as one, so the host's part sees what it was handed.
 static int setobj(Obj* o, const char* k, Obj* v)
 {
+    o->vals[k].kind = 'o';
     o->vals[k].obj = v;
     return 0;
 }
