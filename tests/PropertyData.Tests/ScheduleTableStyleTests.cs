@@ -27,6 +27,13 @@ internal static class Make
 
     internal static ScheduleTableSorting Sorting() => Wrap<ScheduleTableSorting>("AecScheduleTableSorting");
 
+    /// <summary>Adds the items to the list in order.</summary>
+    internal static void AddAll(IList list, params DisposableWrapper[] items)
+    {
+        foreach (DisposableWrapper item in items)
+            list.Add(item);
+    }
+
     internal static IntPtr[] Ptrs(params DisposableWrapper[] items) => items.Select(x => x.UnmanagedObject).ToArray();
 
     /// <summary>The native objects of a list, as its enumeration gives them.</summary>
@@ -46,6 +53,17 @@ internal static class Make
         {
             return false;
         }
+    }
+
+    /// <summary>
+    /// Asserts that the call throws for the failing status it gets, and leaves the list holding only
+    /// its first item and the item passed still the caller's.
+    /// </summary>
+    internal static void FailsAndLeavesAsItWas(IList list, DisposableWrapper first, DisposableWrapper passed, Action call)
+    {
+        Assert.Throws<InvalidOperationException>(call);
+        Assert.Equal(Ptrs(first), Ptrs(list));
+        Assert.False(LivesOn(passed));
     }
 
     /// <summary>A property set definition that holds one property definition of that id.</summary>
@@ -72,8 +90,7 @@ public abstract class ListRules
     protected static (IList, DisposableWrapper[]) Fill(IList list, Func<DisposableWrapper> make)
     {
         DisposableWrapper[] items = { make(), make() };
-        foreach (DisposableWrapper item in items)
-            list.Add(item);
+        Make.AddAll(list, items);
         return (list, items);
     }
 
@@ -172,9 +189,7 @@ public abstract class ColumnListTests
     {
         ScheduleTableStyleColumnCollection list = NewList();
         ScheduleTableStyleColumn a = Make.Column(), b = Make.Column(), c = Make.Column(), x = Make.Column();
-        list.Add(a);
-        list.Add(b);
-        list.Add(c);
+        Make.AddAll(list, a, b, c);
         list[1] = x;
         Assert.Equal(Make.Ptrs(a, x, c), Make.Ptrs(list));
     }
@@ -184,9 +199,7 @@ public abstract class ColumnListTests
     {
         ScheduleTableStyleColumnCollection list = NewList();
         ScheduleTableStyleColumn a = Make.Column(), b = Make.Column(), c = Make.Column(), outsider = Make.Column();
-        list.Add(a);
-        list.Add(b);
-        list.Add(c);
+        Make.AddAll(list, a, b, c);
         Assert.Equal(1, list.IndexOf(b));
         Assert.True(list.Contains(b));
         Assert.Equal(-1, list.IndexOf(outsider));
@@ -196,8 +209,7 @@ public abstract class ColumnListTests
         Assert.Equal(Make.Ptrs(a, c), Make.Ptrs(list));
         list.RemoveAt(0);
         Assert.Equal(Make.Ptrs(c), Make.Ptrs(list));
-        list.Add(a);
-        list.Add(b);
+        Make.AddAll(list, a, b);
         list.Clear();
         Assert.Empty(list);
     }
@@ -285,15 +297,13 @@ public class ScheduleTableStyleTests
         using ScheduleTableStyle style = Make.Style();
         ScheduleTableStyleColumn first = Make.Column(), column = Make.Column();
         style.Columns.Add(first);
-        Assert.Throws<InvalidOperationException>(() =>
+        Make.FailsAndLeavesAsItWas(style.Columns, first, column, () =>
         {
             if (how == "Insert")
                 style.Columns.Insert(2, column);
             else
                 style.Columns[2] = column;
         });
-        Assert.Equal(Make.Ptrs(first), Make.Ptrs(style.Columns));
-        Assert.False(Make.LivesOn(column));
     }
 
     [Fact]
@@ -343,9 +353,7 @@ public class ScheduleTableStyleTests
     {
         using ScheduleTableStyle style = Make.Style();
         ScheduleTableSorting a = Make.Sorting(), b = Make.Sorting(), c = Make.Sorting(), outsider = Make.Sorting();
-        style.Sortings.Add(a);
-        style.Sortings.Add(b);
-        style.Sortings.Add(c);
+        Make.AddAll(style.Sortings, a, b, c);
         Assert.Equal(2, style.Sortings.IndexOf(c));
         Assert.True(style.Sortings.Contains(c));
         Assert.Equal(-1, style.Sortings.IndexOf(outsider));
@@ -362,10 +370,9 @@ public class ScheduleTableStyleTests
     public void ASortingInsertedPastTheEndThrowsAndStaysTheCallers()
     {
         using ScheduleTableStyle style = Make.Style();
-        ScheduleTableSorting sorting = Make.Sorting();
-        Assert.Throws<InvalidOperationException>(() => style.Sortings.Insert(1, sorting));
-        Assert.Empty(style.Sortings);
-        Assert.False(Make.LivesOn(sorting));
+        ScheduleTableSorting first = Make.Sorting(), sorting = Make.Sorting();
+        style.Sortings.Add(first);
+        Make.FailsAndLeavesAsItWas(style.Sortings, first, sorting, () => style.Sortings.Insert(2, sorting));
     }
 
     [Fact]
