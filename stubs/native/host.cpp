@@ -7,6 +7,7 @@
 #include <cmath>
 #include <cstdio>
 #include <map>
+#include <mutex>
 #include <new>
 #include <set>
 #include <string>
@@ -29,18 +30,30 @@ struct Obj
     std::map<std::string, List> lists;
 };
 
+// The live objects; tests may run side by side, so the set is guarded.
 static std::set<Obj*> live;
+static std::mutex liveLock;
 
+static void track(Obj* o)
+{
+    std::lock_guard<std::mutex> guard(liveLock);
+    live.insert(o);
+}
+static bool untrack(Obj* o)
+{
+    std::lock_guard<std::mutex> guard(liveLock);
+    return live.erase(o) > 0;
+}
 static Obj* make(const std::string& cls)
 {
     Obj* o = new Obj;
     o->cls = cls;
-    live.insert(o);
+    track(o);
     return o;
 }
 static void destroy(Obj* o)
 {
-    if (live.erase(o))
+    if (untrack(o))
         o->~Obj();
 }
 static double num(Obj* o, const char* k)
@@ -68,10 +81,13 @@ static int setobj(Obj* o, const char* k, Obj* v)
 // An object the host keeps inside another (a style's tree, a format), made when first asked for.
 static Obj* child(Obj* o, const std::string& k, const char* cls)
 {
-    Obj*& c = o->vals[k].obj;
-    if (!c)
-        c = make(cls);
-    return c;
+    Value& c = o->vals[k];
+    if (!c.obj)
+    {
+        c.kind = 'o';
+        c.obj = make(cls);
+    }
+    return c.obj;
 }
 static Value item(Obj* p)
 {
@@ -134,14 +150,18 @@ static int swap(List& l, int i, int j)
 API Obj* stub_create(const char* cls) { return make(cls); }
 API void stub_delete(Obj* o)
 {
-    if (live.count(o))
+    if (untrack(o))
     {
-        destroy(o);
+        o->~Obj();
         ::operator delete(o);
     }
 }
 // The class name of a live native object; null for anything that is not (or no longer) one.
-API const char* stub_class(Obj* o) { return live.count(o) ? o->cls.c_str() : nullptr; }
+API const char* stub_class(Obj* o)
+{
+    std::lock_guard<std::mutex> guard(liveLock);
+    return live.count(o) ? o->cls.c_str() : nullptr;
+}
 // A name ending in "[]" appends to the list of that name; any other name sets the value.
 API void stub_seed(Obj* o, const char* name, char kind, double n, const char16_t* text, Obj* p)
 {
@@ -628,7 +648,7 @@ API Obj* adu(Obj* node, void* buffer)
 {
     Obj* p = new (buffer) Obj(*node);
     p->cls = "AecScheduleTableHeaderPosition";
-    live.insert(p);
+    track(p);
     return p;
 }
 

@@ -4,13 +4,11 @@ using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 using StandIn;
 
-[Collection("Host")]
 public class HeaderTreeColumnListTests : ColumnListTests
 {
     protected override ScheduleTableStyleColumnCollection NewList() => Make.Style().Tree.Columns;
 }
 
-[Collection("Host")]
 public class ChildListRules : ListRules
 {
     protected override (IList, DisposableWrapper[]) TwoItems() => Fill(Make.Node().Children, Make.Node);
@@ -25,7 +23,6 @@ internal sealed class TreeIterator : ScheduleTableStyleHeaderTreeIterator
     }
 }
 
-[Collection("Host")]
 public class HeaderTreeTests
 {
     /// <summary>A style's tree whose root holds a and b, and a holds c.</summary>
@@ -127,7 +124,6 @@ public class HeaderTreeTests
     }
 }
 
-[Collection("Host")]
 public class HeaderNodeTests
 {
     [Fact]

@@ -8,12 +8,6 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 using StandIn;
 
-// The native stand-in is not made for calls from several threads: these tests run apart from all others.
-[CollectionDefinition("Host", DisableParallelization = true)]
-public class HostCollection
-{
-}
-
 /// <summary>Makes native objects as the host does and wraps them as a plug-in gets them.</summary>
 internal static class Make
 {
@@ -150,13 +144,11 @@ public abstract class ListRules
     }
 }
 
-[Collection("Host")]
 public class ColumnListRules : ListRules
 {
     protected override (IList, DisposableWrapper[]) TwoItems() => Fill(Make.Style().Columns, Make.Column);
 }
 
-[Collection("Host")]
 public class SortingListRules : ListRules
 {
     protected override (IList, DisposableWrapper[]) TwoItems() => Fill(Make.Style().Sortings, Make.Sorting);
@@ -253,13 +245,11 @@ public abstract class ColumnListTests
     }
 }
 
-[Collection("Host")]
 public class ScheduleTableStyleColumnListTests : ColumnListTests
 {
     protected override ScheduleTableStyleColumnCollection NewList() => Make.Style().Columns;
 }
 
-[Collection("Host")]
 public class ScheduleTableStyleTests
 {
     [Fact]
