@@ -60,6 +60,7 @@ static Obj* obj(Obj* o, const std::string& k)
 }
 static int setobj(Obj* o, const char* k, Obj* v)
 {
+    o->vals[k].kind = 'o';
     o->vals[k].obj = v;
     return 0;
 }
