@@ -508,7 +508,7 @@ API void bdm(Obj* o, Obj* format) { setobj(o, "DefaultCellFormat", format); }
 // ---- Schedule table columns ----
 GET(bek, double, "CellWidth")
 API void bej(Obj* o, double v) { setnum(o, "CellWidth", v); }
-API void bei(Obj* o, double v) { setnum(o, "FixedCellWidth", v); }
+API void bei(Obj* o, double v) { setnum(o, "CellWidth", v); setnum(o, "FixedCellWidth", v); }
 API void beh(Obj* o, Obj* values) { setobj(o, "MatrixValues", values); }
 API void beg(Obj* o) { destroy(o); }
 
