@@ -67,7 +67,7 @@ internal static class ScheduleTableHost
         }
     }
 
-    // CopyTo's argument checks for a collection of two values; a rejected call writes nothing.
+    // CopyTo's argument checks for a collection of two values or more; a rejected call writes nothing.
     public static void AssertCopyToChecks(Action<Array, int> copyTo)
     {
         Assert.Throws<ArgumentNullException>(() => copyTo(null, 0));
