@@ -42,8 +42,8 @@ public class HeaderTreeTests
         Assert.Equal(style.Tree.UnmanagedObject, style.Tree.UnmanagedObject);
         Assert.IsType<ScheduleTableStyleHeaderTreeNode>(style.Tree.Root);
         Assert.Equal(style.Tree.Root.UnmanagedObject, style.Tree.Root.UnmanagedObject);
-        Assert.True(Make.LivesOn(style.Tree.Root));
-        Assert.True(Make.LivesOn(style.Tree));
+        Assert.True(Native.LivesOn(style.Tree.Root));
+        Assert.True(Native.LivesOn(style.Tree));
     }
 
     [Fact]
@@ -120,7 +120,7 @@ public class HeaderTreeTests
         iterator.Reset();
         Assert.Equal(tree.Root.UnmanagedObject, iterator.GetNext().UnmanagedObject);
         iterator.Dump();
-        Assert.True(Make.LivesOn(iterator.GetNext()));
+        Assert.True(Native.LivesOn(iterator.GetNext()));
     }
 }
 
@@ -213,17 +213,17 @@ public class HeaderNodeTests
             case "Insert": node.Children.Insert(1, child); break;
             default: node.Children[0] = child; break;
         }
-        Assert.True(Make.LivesOn(child));
+        Assert.True(Native.LivesOn(child));
     }
 
     [Fact]
     public void ANodeTakesOverTheFormatOverrideSetAndNullClearsIt()
     {
         using ScheduleTableStyleHeaderNode node = Make.Node();
-        var ovr = Make.Wrap<ScheduleTableCellFormatOverride>("AecScheduleTableCellFormatOverride");
+        var ovr = Native.New<ScheduleTableCellFormatOverride>("AecScheduleTableCellFormatOverride");
         node.FormatOverride = ovr;
         Assert.Equal(ovr.UnmanagedObject, Host.Read(node.UnmanagedObject, "FormatOverride"));
-        Assert.True(Make.LivesOn(ovr));
+        Assert.True(Native.LivesOn(ovr));
         node.FormatOverride = null;
         Assert.Equal(IntPtr.Zero, Host.Read(node.UnmanagedObject, "FormatOverride"));
     }

@@ -1,44 +1,10 @@
 using System;
-using System.Collections;
 using System.Linq;
 using Autodesk.Aec.DatabaseServices;
 using Autodesk.Aec.PropertyData;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 using StandIn;
-
-/// <summary>Does the host's part: makes native objects and hands them over wrapped.</summary>
-internal static class Native
-{
-    /// <summary>A native object of that class, wrapped by a wrapper that owns it.</summary>
-    public static T New<T>(string nativeClass) where T : RXObject => (T)RXObject.Create(Host.Create(nativeClass), true);
-
-    /// <summary>True while the pointer is a live native object (not deleted by a wrapper that owned it).</summary>
-    public static bool IsLive(IntPtr pointer) => Record.Exception(() => RXObject.Create(pointer, false)) == null;
-
-    /// <summary>A set definition holding one plain definition a given id.</summary>
-    public static PropertySetDefinition SetDefinition(params int[] ids)
-    {
-        PropertySetDefinition setDefinition = New<PropertySetDefinition>("AecDbPropertySetDef");
-        foreach (int id in ids)
-        {
-            PropertyDefinition definition = New<PropertyDefinition>("AecPropertyDef");
-            definition.Id = id;
-            setDefinition.Definitions.Add(definition);
-        }
-        return setDefinition;
-    }
-
-    /// <summary>The argument checks that every list's CopyTo makes before it copies.</summary>
-    public static void AssertCopyToRejects(ICollection list, int length, int start)
-    {
-        Assert.Throws<ArgumentNullException>(() => list.CopyTo(null, 0));
-        Assert.Throws<ArgumentException>(() => list.CopyTo(new object[2, 2], 0));
-        object[] array = new object[length];
-        Assert.Throws<ArgumentOutOfRangeException>(() => list.CopyTo(array, start));
-        Assert.All(array, Assert.Null);
-    }
-}
 
 public class PropertyDefinitionTests
 {
@@ -183,14 +149,9 @@ public class PropertyDefinitionTests
     public void EnumerationGivesEachDefinitionInOrder()
     {
         using PropertySetDefinition setDefinition = Native.SetDefinition(4, 5);
-        IEnumerator items = setDefinition.Definitions.GetEnumerator();
-        Assert.Throws<InvalidOperationException>(() => items.Current);
-        Assert.True(items.MoveNext());
-        Assert.Equal(4, ((PropertyDefinition)items.Current).Id);
-        Assert.True(items.MoveNext());
-        Assert.Equal(5, ((PropertyDefinition)items.Current).Id);
-        Assert.False(items.MoveNext());
-        Assert.Throws<InvalidOperationException>(() => items.Current);
+        PropertyDefinitionCollection definitions = setDefinition.Definitions;
+        Native.AssertEnumerates(definitions, definitions[0], definitions[1]);
+        Assert.Equal(new[] { 4, 5 }, definitions.Cast<PropertyDefinition>().Select(d => d.Id));
     }
 
     [Fact]
@@ -211,7 +172,7 @@ public class PropertyDefinitionTests
     public void CopyToChecksItsArguments(int length, int start)
     {
         using PropertySetDefinition setDefinition = Native.SetDefinition(4, 5);
-        Native.AssertCopyToRejects(setDefinition.Definitions, length, start);
+        Native.AssertCopyToRejects(setDefinition.Definitions, typeof(object), (length, start));
     }
 
     [Theory]

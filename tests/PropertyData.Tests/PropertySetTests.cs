@@ -98,8 +98,7 @@ public class PropertySetTests
         using PropertySetData outsider = Native.New<PropertySetData>("AecProperty");
         Assert.Equal(-1, data.IndexOf(outsider));
         Assert.False(data.Contains(outsider));
-        IEnumerator items = data.GetEnumerator();
-        Assert.Throws<InvalidOperationException>(() => items.Current);
+        Native.AssertEnumerates(data, data[0], second);
     }
 
     [Theory]
@@ -149,7 +148,7 @@ public class PropertySetTests
     public void DataCopyToChecksItsArguments(int length, int start)
     {
         using PropertySet set = NewSet();
-        Native.AssertCopyToRejects(set.PropertySetData, length, start);
+        Native.AssertCopyToRejects(set.PropertySetData, typeof(object), (length, start));
     }
 
     [Theory]

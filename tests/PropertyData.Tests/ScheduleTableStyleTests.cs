@@ -11,15 +11,13 @@ using StandIn;
 /// <summary>Makes native objects as the host does and wraps them as a plug-in gets them.</summary>
 internal static class Make
 {
-    internal static T Wrap<T>(string nativeClass) where T : RXObject => (T)RXObject.Create(Host.Create(nativeClass), true);
+    internal static ScheduleTableStyle Style() => Native.New<ScheduleTableStyle>("AecDbScheduleTableStyle");
 
-    internal static ScheduleTableStyle Style() => Wrap<ScheduleTableStyle>("AecDbScheduleTableStyle");
+    internal static ScheduleTableStyleColumn Column() => Native.New<ScheduleTableStyleColumn>("AecScheduleTableStyleColumn");
 
-    internal static ScheduleTableStyleColumn Column() => Wrap<ScheduleTableStyleColumn>("AecScheduleTableStyleColumn");
+    internal static ScheduleTableStyleHeaderNode Node() => Native.New<ScheduleTableStyleHeaderNode>("AecScheduleTableStyleHeaderNode");
 
-    internal static ScheduleTableStyleHeaderNode Node() => Wrap<ScheduleTableStyleHeaderNode>("AecScheduleTableStyleHeaderNode");
-
-    internal static ScheduleTableSorting Sorting() => Wrap<ScheduleTableSorting>("AecScheduleTableSorting");
+    internal static ScheduleTableSorting Sorting() => Native.New<ScheduleTableSorting>("AecScheduleTableSorting");
 
     /// <summary>Adds the items to the list in order.</summary>
     internal static void AddAll(IList list, params DisposableWrapper[] items)
@@ -33,22 +31,6 @@ internal static class Make
     /// <summary>The native objects of a list, as its enumeration gives them.</summary>
     internal static IntPtr[] Ptrs(IEnumerable list) => list.Cast<DisposableWrapper>().Select(x => x.UnmanagedObject).ToArray();
 
-    /// <summary>Disposes the wrapper and tells whether its native object lives on (it belongs to another).</summary>
-    internal static bool LivesOn(DisposableWrapper wrapper)
-    {
-        IntPtr ptr = wrapper.UnmanagedObject;
-        wrapper.Dispose();
-        try
-        {
-            RXObject.Create(ptr, false);
-            return true;
-        }
-        catch (InvalidOperationException)
-        {
-            return false;
-        }
-    }
-
     /// <summary>
     /// Asserts that the call throws for the failing status it gets, and leaves the list holding only
     /// its first item and the item passed still the caller's.
@@ -57,17 +39,7 @@ internal static class Make
     {
         Assert.Throws<InvalidOperationException>(call);
         Assert.Equal(Ptrs(first), Ptrs(list));
-        Assert.False(LivesOn(passed));
-    }
-
-    /// <summary>A property set definition that holds one property definition of that id.</summary>
-    internal static PropertySetDefinition SetDefinition(int propertyId)
-    {
-        var definition = Wrap<PropertySetDefinition>("AecDbPropertySetDef");
-        var property = Wrap<PropertyDefinition>("AecPropertyDef");
-        property.Id = propertyId;
-        definition.Definitions.Add(property);
-        return definition;
+        Assert.False(Native.LivesOn(passed));
     }
 }
 
@@ -104,15 +76,14 @@ public abstract class ListRules
     public void CopyToRejectsAStartOutsideTheArrayOrWhereTheItemsDoNotFit(int start, int length)
     {
         (IList list, DisposableWrapper[] items) = TwoItems();
-        Assert.Throws<ArgumentOutOfRangeException>(() => list.CopyTo(Array.CreateInstance(items[0].GetType(), length), start));
+        Native.AssertCopyToRejects(list, items[0].GetType(), (length, start));
     }
 
     [Fact]
     public void CopyToRejectsANullArrayAndOneOfManyDimensions()
     {
         (IList list, DisposableWrapper[] items) = TwoItems();
-        Assert.Throws<ArgumentNullException>(() => list.CopyTo(null, 0));
-        Assert.Throws<ArgumentException>(() => list.CopyTo(Array.CreateInstance(items[0].GetType(), 4, 4), 0));
+        Native.AssertCopyToRejects(list, items[0].GetType());
     }
 
     [Fact]
@@ -130,17 +101,7 @@ public abstract class ListRules
     public void TheEnumeratorGivesEachItemInOrderAndNoCurrentItemOutsideTheList()
     {
         (IList list, DisposableWrapper[] items) = TwoItems();
-        IEnumerator e = list.GetEnumerator();
-        Assert.Throws<InvalidOperationException>(() => e.Current);
-        foreach (DisposableWrapper item in items)
-        {
-            Assert.True(e.MoveNext());
-            Assert.Equal(item.UnmanagedObject, ((DisposableWrapper)e.Current).UnmanagedObject);
-        }
-        Assert.False(e.MoveNext());
-        Assert.Throws<InvalidOperationException>(() => e.Current);
-        e.Reset();
-        Assert.True(e.MoveNext());
+        Native.AssertEnumerates(list, items);
     }
 }
 
@@ -240,7 +201,7 @@ public abstract class ColumnListTests
             case "Prepend": list.Prepend(column); break;
             default: list[0] = column; break;
         }
-        Assert.True(Make.LivesOn(column));
+        Assert.True(Native.LivesOn(column));
         Assert.Equal(how == "Set" ? 1 : 2, list.Count);
     }
 }
@@ -268,7 +229,7 @@ public class ScheduleTableStyleTests
         }
         Assert.Equal("Doors", style.Title);
         Assert.Equal(filter, style.ClassificationFilter.UnmanagedObject);
-        Assert.True(Make.LivesOn(style.ClassificationFilter));
+        Assert.True(Native.LivesOn(style.ClassificationFilter));
         style.SetValidityFlags();
     }
 
@@ -319,8 +280,8 @@ public class ScheduleTableStyleTests
         Assert.True(style.IsFormulaColumn(f2));
         Assert.False(style.IsFormulaColumn(normal));
         Assert.Equal(ScheduleTableStyleColumnType.Quantity, quantity.ColumnType);
-        Assert.True(Make.LivesOn(quantity));
-        Assert.True(Make.LivesOn(f1));
+        Assert.True(Native.LivesOn(quantity));
+        Assert.True(Native.LivesOn(f1));
     }
 
     [Fact]
@@ -334,8 +295,8 @@ public class ScheduleTableStyleTests
         Assert.Equal(3, style.Sortings.Count);
         Assert.Equal(Make.Ptrs(c, a, b), Make.Ptrs(style.Sortings));
         Assert.Equal(a.UnmanagedObject, style.Sortings[1].UnmanagedObject);
-        Assert.True(Make.LivesOn(a));
-        Assert.True(Make.LivesOn(c));
+        Assert.True(Native.LivesOn(a));
+        Assert.True(Native.LivesOn(c));
     }
 
     [Fact]
@@ -399,7 +360,7 @@ public class ScheduleTableStyleTests
         IntPtr[] first = formats.Select(f => f().UnmanagedObject).ToArray();
         Assert.Equal(first.Length, first.Distinct().Count());
         Assert.Equal(first, formats.Select(f => f().UnmanagedObject));
-        Assert.True(formats.All(f => Make.LivesOn(f())));
+        Assert.True(formats.All(f => Native.LivesOn(f())));
     }
 
     private static readonly (string Flag, Func<ScheduleTableCellFormatOverride, bool> Get, Action<ScheduleTableCellFormatOverride> Clear)[] s_overrides =
@@ -425,7 +386,7 @@ public class ScheduleTableStyleTests
     [InlineData(7)]
     public void AnOverrideFlagReflectsTheHostAndItsClearClearsItAlone(int which)
     {
-        using var ovr = Make.Wrap<ScheduleTableCellFormatOverride>("AecScheduleTableCellFormatOverride");
+        using var ovr = Native.New<ScheduleTableCellFormatOverride>("AecScheduleTableCellFormatOverride");
         Host.Seed(ovr.UnmanagedObject, s_overrides[which].Flag, true);
         Assert.Equal(s_overrides.Select((_, i) => i == which), s_overrides.Select(x => x.Get(ovr)));
         Assert.True(ovr.HasOverrides);
@@ -438,12 +399,12 @@ public class ScheduleTableStyleTests
     [Fact]
     public void AnOverrideWithoutFlagsHasNoOverridesAndTakesOverTheDefaultCellFormatSet()
     {
-        using var ovr = Make.Wrap<ScheduleTableCellFormatOverride>("AecScheduleTableCellFormatOverride");
-        var format = Make.Wrap<ScheduleTableCellFormat>("AecScheduleTableCellFormat");
+        using var ovr = Native.New<ScheduleTableCellFormatOverride>("AecScheduleTableCellFormatOverride");
+        var format = Native.New<ScheduleTableCellFormat>("AecScheduleTableCellFormat");
         Assert.False(ovr.HasOverrides);
         ovr.DefaultCellFormat = format;
         Assert.Equal(format.UnmanagedObject, Host.Read(ovr.UnmanagedObject, "DefaultCellFormat"));
-        Assert.True(Make.LivesOn(format));
+        Assert.True(Native.LivesOn(format));
     }
 
     [Fact]
@@ -476,7 +437,7 @@ public class ScheduleTableStyleTests
     {
         using ScheduleTableStyleColumn column = Make.Column();
         if (withSetDefinition)
-            Host.Seed(column.UnmanagedObject, "PropertySetDefinitionId", Make.SetDefinition(5).UnmanagedObject);
+            Host.Seed(column.UnmanagedObject, "PropertySetDefinitionId", Native.SetDefinition(5).UnmanagedObject);
         column.PropertyId = propertyId;
         Assert.Equal(valid, column.IsPropertyValid);
         Exception thrown = Record.Exception(column.CheckPropertyValid);
@@ -492,11 +453,11 @@ public class ScheduleTableStyleTests
         using ScheduleTableStyleColumn column = Make.Column();
         DisposableWrapper value;
         if (member == "Formula")
-            column.Formula = (PropertyDefinitionFormula)(value = Make.Wrap<PropertyDefinitionFormula>("AecPropertyDefFormula"));
+            column.Formula = (PropertyDefinitionFormula)(value = Native.New<PropertyDefinitionFormula>("AecPropertyDefFormula"));
         else
-            column.CellFormatOverride = (ScheduleTableCellFormatOverride)(value = Make.Wrap<ScheduleTableCellFormatOverride>("AecScheduleTableCellFormatOverride"));
+            column.CellFormatOverride = (ScheduleTableCellFormatOverride)(value = Native.New<ScheduleTableCellFormatOverride>("AecScheduleTableCellFormatOverride"));
         Assert.Equal(value.UnmanagedObject, Host.Read(column.UnmanagedObject, member));
-        Assert.True(Make.LivesOn(value));
+        Assert.True(Native.LivesOn(value));
         if (member == "Formula")
             column.Formula = null;
         else

@@ -18,10 +18,6 @@ internal static class ScheduleTableHost
         (T)Activator.CreateInstance(typeof(T), BindingFlags.Instance | BindingFlags.NonPublic, null,
             new object[] { native, autoDelete }, null);
 
-    // RXObject.Create wraps none of those classes, but it tells a deleted native object apart.
-    public static bool IsLive(IntPtr native) =>
-        Record.Exception(() => RXObject.Create(native, false)).Message != "Not a live native object.";
-
     public static void Seed(IntPtr native, string name, object value)
     {
         switch (value)
@@ -49,36 +45,6 @@ internal static class ScheduleTableHost
     public static IntPtr[] Ids(DisposableWrapper collection) =>
         Enumerable.Range(0, (int)Host.Read(collection.UnmanagedObject, "Ids[]"))
             .Select(i => (IntPtr)Host.Read(collection.UnmanagedObject, "Ids[]", i)).ToArray();
-
-    // Current throws before the first item and after the last; Reset starts again.
-    public static void AssertEnumerates(IEnumerable collection, params object[] expected)
-    {
-        IEnumerator items = collection.GetEnumerator();
-        for (int pass = 0; pass < 2; pass++, items.Reset())
-        {
-            Assert.Throws<InvalidOperationException>(() => items.Current);
-            foreach (object value in expected)
-            {
-                Assert.True(items.MoveNext());
-                Assert.Equal(value, items.Current);
-            }
-            Assert.False(items.MoveNext());
-            Assert.Throws<InvalidOperationException>(() => items.Current);
-        }
-    }
-
-    // CopyTo's argument checks for a collection of two values or more; a rejected call writes nothing.
-    public static void AssertCopyToChecks(Action<Array, int> copyTo)
-    {
-        Assert.Throws<ArgumentNullException>(() => copyTo(null, 0));
-        Assert.Throws<ArgumentException>(() => copyTo(new object[2, 2], 0));
-        foreach ((int length, int start) in new[] { (3, -1), (3, 3), (3, 2), (0, 0) })
-        {
-            object[] array = new object[length];
-            Assert.Throws<ArgumentOutOfRangeException>(() => copyTo(array, start));
-            Assert.All(array, item => Assert.Null(item));
-        }
-    }
 }
 
 public class ScheduleTableTests
@@ -218,7 +184,7 @@ public class ScheduleTableTests
         heights[1] = 25;
         Assert.Equal(25, heights[1]);
         Assert.Equal(3, heights.Count);
-        ScheduleTableHost.AssertEnumerates(heights, 10.0, 25.0, 30.0);
+        Native.AssertEnumerates(heights, 10.0, 25.0, 30.0);
     }
 
     [Fact]
@@ -233,7 +199,7 @@ public class ScheduleTableTests
         Assert.Equal((1, true, -1, false), (heights.IndexOf(20), heights.Contains(20), heights.IndexOf(15), heights.Contains(15)));
         heights.Remove(10);
         heights.Remove(15);
-        ScheduleTableHost.AssertEnumerates(heights, 20.0, 10.0);
+        Native.AssertEnumerates(heights, 20.0, 10.0);
     }
 
     [Fact]
@@ -244,9 +210,9 @@ public class ScheduleTableTests
         heights.Add(10);
         heights.Add(20);
         heights.RemoveAt(0);
-        ScheduleTableHost.AssertEnumerates(heights, 20.0);
+        Native.AssertEnumerates(heights, 20.0);
         heights.Clear();
-        ScheduleTableHost.AssertEnumerates(heights);
+        Native.AssertEnumerates(heights);
     }
 
     [Theory]
@@ -262,7 +228,7 @@ public class ScheduleTableTests
         // The native call's failing status becomes the exception.
         Assert.Throws<InvalidOperationException>(() => heights[index] = 5);
         Assert.Throws<InvalidOperationException>(() => heights.RemoveAt(index));
-        ScheduleTableHost.AssertEnumerates(heights, 10.0, 20.0);
+        Native.AssertEnumerates(heights, 10.0, 20.0);
     }
 
     [Fact]
@@ -272,7 +238,7 @@ public class ScheduleTableTests
         table.PageMaxHeights.Add(10);
         Assert.Throws<InvalidOperationException>(() => table.PageMaxHeights.Insert(0, 5));
         Assert.Throws<InvalidOperationException>(() => ((IList)table.PageMaxHeights).Insert(1, 5.0));
-        ScheduleTableHost.AssertEnumerates(table.PageMaxHeights, 10.0);
+        Native.AssertEnumerates(table.PageMaxHeights, 10.0);
     }
 
     [Fact]
@@ -284,7 +250,7 @@ public class ScheduleTableTests
         double[] array = new double[4];
         table.PageMaxHeights.CopyTo(array, 2);
         Assert.Equal(new[] { 0, 0, 10.0, 20.0 }, array);
-        ScheduleTableHost.AssertCopyToChecks(((ICollection)table.PageMaxHeights).CopyTo);
+        Native.AssertCopyToRejects(table.PageMaxHeights, typeof(object), (3, -1), (3, 3), (3, 2), (0, 0));
     }
 
     [Fact]
@@ -297,7 +263,7 @@ public class ScheduleTableTests
         {
             Assert.Equal(iterator, wrapper.UnmanagedObject);
         }
-        Assert.True(ScheduleTableHost.IsLive(iterator));
+        Assert.True(Native.IsLive(iterator));
     }
 
     [Fact]

@@ -109,7 +109,7 @@ public class ScheduleTableVariantTests
         Assert.Equal(new object[] { 2.0, 0.0, 1.0, 1.0 },
             new[] { "QuantityColumn", "DataColumn", "ProductColumn", "RepeatFirstColumn" }.Select(name => Host.Read(native, name)));
         quantity.Dispose();
-        Assert.True(ScheduleTableHost.IsLive(native));
+        Assert.True(Native.IsLive(native));
     }
 
     [Theory]
@@ -157,14 +157,14 @@ public class ScheduleTableVariantTests
         object[] array = new object[5];
         values.CopyTo(array, 1);
         Assert.Equal(new object[] { null }.Concat(Values), array);
-        ScheduleTableHost.AssertCopyToChecks(values.CopyTo);
+        Native.AssertCopyToRejects(values, typeof(object), (3, -1), (3, 3), (3, 2), (0, 0));
     }
 
     [Fact]
     public void UniqueValuesEnumerate()
     {
         using ScheduleTableUniqueVariantCollection values = NewValues();
-        ScheduleTableHost.AssertEnumerates(values, Values);
+        Native.AssertEnumerates(values, Values);
     }
 
     [Fact]
@@ -196,7 +196,7 @@ public class ScheduleTableVariantTests
         list.RemoveAt(0);
         list.Clear();
         list[0] = 1;
-        ScheduleTableHost.AssertEnumerates(values, Values);
+        Native.AssertEnumerates(values, Values);
     }
 
     [Fact]
@@ -226,8 +226,8 @@ public class ScheduleTableVariantTests
         handed.Dispose();
         kept.Dispose();
         Assert.Equal(handedNative, Host.Read(column.UnmanagedObject, "MatrixValues"));
-        Assert.True(ScheduleTableHost.IsLive(handedNative));
-        Assert.False(ScheduleTableHost.IsLive(keptNative));
+        Assert.True(Native.IsLive(handedNative));
+        Assert.False(Native.IsLive(keptNative));
         column.MatrixValues = null;
         Assert.Equal(IntPtr.Zero, Host.Read(column.UnmanagedObject, "MatrixValues"));
     }
@@ -238,6 +238,6 @@ public class ScheduleTableVariantTests
         ScheduleTableColumn column = NewColumn();
         IntPtr native = column.UnmanagedObject;
         column.Dispose();
-        Assert.False(ScheduleTableHost.IsLive(native));
+        Assert.False(Native.IsLive(native));
     }
 }
