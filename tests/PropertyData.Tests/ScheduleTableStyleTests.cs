@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Linq;
-using Autodesk.Aec.DatabaseServices;
-using Autodesk.Aec.PropertyData;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
