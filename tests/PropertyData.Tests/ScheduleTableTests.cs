@@ -267,7 +267,7 @@ public class ScheduleTableTests
     }
 
     [Fact]
-    public void PositionReturnsANewPositionOfTheNode()
+    public void PositionReturnsANewPositionOfTheNodeThatItsWrapperOwns()
     {
         using ScheduleHeaderPositionNode node = ScheduleTableHost.Wrap<ScheduleHeaderPositionNode>(Host.Create("AecScheduleHeaderPositionNode"));
         Host.Seed(node.UnmanagedObject, "Column", 2);
@@ -275,5 +275,6 @@ public class ScheduleTableTests
         ScheduleTableHeaderPosition second = node.Position;
         Assert.Equal(3, new[] { node.UnmanagedObject, first.UnmanagedObject, second.UnmanagedObject }.Distinct().Count());
         Assert.Equal(2, Host.Read(first.UnmanagedObject, "Column"));
+        Assert.False(Native.LivesOn(first));
     }
 }

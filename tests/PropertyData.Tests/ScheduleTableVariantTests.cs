@@ -99,7 +99,7 @@ public class ScheduleTableVariantTests
     }
 
     [Fact]
-    public void CreateQuantityReturnsANewMatrixOfTheSameRowsThatItsWrapperDoesNotOwn()
+    public void CreateQuantityReturnsANewMatrixOfTheSameRowsThatItsWrapperOwns()
     {
         (ScheduleTableVariantMatrix matrix, _, IntPtr[] ids) = NewMatrix();
         ScheduleTableVariantMatrix quantity = matrix.CreateQuantity(2, 0, 1, true);
@@ -108,8 +108,7 @@ public class ScheduleTableVariantTests
         Assert.Equal(ids, RowIds(quantity, false));
         Assert.Equal(new object[] { 2.0, 0.0, 1.0, 1.0 },
             new[] { "QuantityColumn", "DataColumn", "ProductColumn", "RepeatFirstColumn" }.Select(name => Host.Read(native, name)));
-        quantity.Dispose();
-        Assert.True(Native.IsLive(native));
+        Assert.False(Native.LivesOn(quantity));
     }
 
     [Theory]

@@ -61,9 +61,9 @@ namespace Autodesk.Aec.PropertyData
 					}
 				}
 				IntPtr unmanagedPointer = (IntPtr)(void*)position;
-				// Wrapped with autoDelete false, so this buffer is not freed when the returned
-				// wrapper is disposed.
-				ScheduleTableHeaderPosition impResult = new ScheduleTableHeaderPosition(unmanagedPointer, false);
+				// Wrapped with autoDelete true, so this buffer is freed when the returned wrapper is
+				// disposed.
+				ScheduleTableHeaderPosition impResult = new ScheduleTableHeaderPosition(unmanagedPointer, true);
 				GC.KeepAlive(this);
 				return impResult;
 			}

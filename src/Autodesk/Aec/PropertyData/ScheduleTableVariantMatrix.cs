@@ -66,9 +66,8 @@ namespace Autodesk.Aec.PropertyData
       int desiredProductColumn,
       [MarshalAs(UnmanagedType.U1)] bool repeatFirstColumn)
     {
-      // The new matrix is wrapped with autoDelete false, so disposing it never frees the native
-      // result, and its lifetime is left to the native side.
-      ScheduleTableVariantMatrix tableVariantMatrix = ScheduleTableVariantMatrix.Create(new IntPtr((void*) Module1.bhv(this.GetImpObj(), desiredQuantityColumn, dataColumn, desiredProductColumn, repeatFirstColumn ? 1 : 0)), false);
+      // The new matrix is wrapped with autoDelete true, so disposing it frees the native result.
+      ScheduleTableVariantMatrix tableVariantMatrix = ScheduleTableVariantMatrix.Create(new IntPtr((void*) Module1.bhv(this.GetImpObj(), desiredQuantityColumn, dataColumn, desiredProductColumn, repeatFirstColumn ? 1 : 0)), true);
       GC.KeepAlive((object) this);
       return tableVariantMatrix;
     }
