@@ -90,14 +90,16 @@ public class PropertyDefinitionTests
     }
 
     [Fact]
-    public void TheIndexerSetPutsTheDefinitionAtThatIndexAndTakesItOver()
+    public void TheIndexerSetReplacesTheDefinitionAtThatIndexAndTakesItOver()
     {
         using PropertySetDefinition setDefinition = Native.SetDefinition(1, 2);
         PropertyDefinition definition = Native.New<PropertyDefinition>("AecPropertyDef");
         IntPtr pointer = definition.UnmanagedObject;
+        definition.Id = 9;
         setDefinition.Definitions[1] = definition;
         definition.Dispose();
         Assert.Equal(pointer, setDefinition.Definitions[1].UnmanagedObject);
+        Assert.Equal(new[] { 1, 9 }, setDefinition.Definitions.Cast<PropertyDefinition>().Select(d => d.Id));
     }
 
     [Theory]
@@ -163,6 +165,7 @@ public class PropertyDefinitionTests
         Assert.Null(array[0]);
         Assert.Equal(new[] { 4, 5 }, array.Skip(1).Take(2).Select(d => d.Id));
         Assert.Null(array[3]);
+        Native.SetDefinition().Definitions.CopyTo(new PropertyDefinition[0], 0);
     }
 
     [Theory]

@@ -93,6 +93,8 @@ public abstract class ListRules
         Assert.Null(array.GetValue(0));
         Assert.Null(array.GetValue(3));
         Assert.Equal(Make.Ptrs(items), Make.Ptrs(array.Cast<DisposableWrapper>().Skip(1).Take(2).ToArray()));
+        list.Clear();
+        list.CopyTo(Array.CreateInstance(items[0].GetType(), 0), 0);
     }
 
     [Fact]

@@ -62,8 +62,7 @@ namespace Autodesk.Aec.PropertyData
         }
 
         /// <summary>
-        /// Same checks as the max-height copy: an empty array always throws, and a failed check
-        /// writes nothing.
+        /// Same checks as the max-height copy: a failed check writes nothing.
         /// </summary>
         public void CopyTo(
             Array array,
@@ -82,7 +81,7 @@ namespace Autodesk.Aec.PropertyData
             {
                 throw new System.ArgumentOutOfRangeException("start");
             }
-            if (start >= array.Length)
+            if (start > array.Length)
             {
                 throw new System.ArgumentOutOfRangeException("start");
             }

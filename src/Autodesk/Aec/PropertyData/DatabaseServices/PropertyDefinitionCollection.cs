@@ -44,7 +44,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				throw new ArgumentOutOfRangeException("start");
 			}
-			if (index >= array.Length)
+			if (index > array.Length)
 			{
 				throw new ArgumentOutOfRangeException("start");
 			}
@@ -60,7 +60,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			GC.KeepAlive(this);
 		}
 
-		object ICollection.SyncRoot => null;
+		object ICollection.SyncRoot => this;
 
 		bool ICollection.IsSynchronized => false;
 
@@ -184,10 +184,11 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				if (index >= 0 && index < Module1.aox(m_pInstance.GetImpObj()))
 				{
-					// The setter makes the same native call as Insert, with the index limited to
-					// existing items.
+					// The setter inserts the new definition at an existing index, then removes the
+					// old one, which the insert moved to the next index.
 					Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.aup(m_pInstance.GetImpObj(), index, value.GetImpObj()));
 					Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(value, false);
+					Module1.auo(m_pInstance.GetImpObj(), index + 1);
 					GC.KeepAlive(this);
 					return;
 				}

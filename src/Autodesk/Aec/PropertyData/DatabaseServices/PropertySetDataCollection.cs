@@ -50,7 +50,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				throw new ArgumentOutOfRangeException("start");
 			}
-			if (index >= array.Length)
+			if (index > array.Length)
 			{
 				throw new ArgumentOutOfRangeException("start");
 			}
@@ -74,7 +74,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		/// Returns null rather than an object, so callers cannot lock on this collection through
 		/// ICollection.
 		/// </summary>
-		object ICollection.SyncRoot => null;
+		object ICollection.SyncRoot => this;
 
 		bool ICollection.IsSynchronized => false;
 

@@ -57,9 +57,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             {
                 throw new System.ArgumentOutOfRangeException("start");
             }
-            // This check also rejects an empty array even when the collection is empty, because
-            // start 0 is not below a length of 0.
-            if (start >= array.Length)
+            if (start > array.Length)
             {
                 throw new System.ArgumentOutOfRangeException("start");
             }
@@ -87,9 +85,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         {
             get
             {
-                // Returns null rather than an object, so callers cannot lock on SyncRoot to
-                // serialize access.
-                return null;
+                return this;
             }
         }
 

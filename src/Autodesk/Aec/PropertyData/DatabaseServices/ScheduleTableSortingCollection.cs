@@ -38,7 +38,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             {
                 throw new ArgumentOutOfRangeException("start");
             }
-            if (start >= array.Length)
+            if (start > array.Length)
             {
                 throw new ArgumentOutOfRangeException("start");
             }
@@ -65,7 +65,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         {
             get
             {
-                return null;
+                return this;
             }
         }
         bool System.Collections.ICollection.IsSynchronized

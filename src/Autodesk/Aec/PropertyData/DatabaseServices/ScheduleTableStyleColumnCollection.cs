@@ -42,8 +42,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             {
                 throw new ArgumentOutOfRangeException("start");
             }
-            // Even with zero columns, start must be below the array length.
-            if (start >= array.Length)
+            if (start > array.Length)
             {
                 throw new ArgumentOutOfRangeException("start");
             }
@@ -67,7 +66,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         {
             get
             {
-                return null;
+                return this;
             }
         }
         bool System.Collections.ICollection.IsSynchronized

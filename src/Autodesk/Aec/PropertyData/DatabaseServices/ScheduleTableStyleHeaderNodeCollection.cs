@@ -46,9 +46,7 @@ public class ScheduleTableStyleHeaderNodeCollection : IList
             {
                 throw new ArgumentOutOfRangeException("start");
             }
-            // An empty collection still throws when index equals the array length, so copying
-            // nothing to the end of an array is rejected.
-            if (index >= array.Length)
+            if (index > array.Length)
             {
                 throw new ArgumentOutOfRangeException("start");
             }
@@ -76,9 +74,7 @@ public class ScheduleTableStyleHeaderNodeCollection : IList
         {
             get
             {
-                // No synchronization object is offered; callers must lock on something of their
-                // own.
-                return null;
+                return this;
             }
         }
         bool System.Collections.ICollection.IsSynchronized
