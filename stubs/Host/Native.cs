@@ -94,247 +94,247 @@ public static unsafe class Module1
     private const string L = AecPropDataMgdInterop.dll;
 
     [DllImport(L)]
-    public static extern AecDbScheduleDataFormat.CaseType axw(AecDbScheduleDataFormat* o);
+    public static extern AecDbScheduleDataFormat.CaseType AecDbScheduleDataFormat_Case_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axv(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.CaseType p1);
+    public static extern int AecDbScheduleDataFormat_Case_set(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.CaseType p1);
     [DllImport(L)]
-    public static extern AecDbScheduleDataFormat.UnitsType axu(AecDbScheduleDataFormat* o);
+    public static extern AecDbScheduleDataFormat.UnitsType AecDbScheduleDataFormat_Units_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axt(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.UnitsType p1);
+    public static extern int AecDbScheduleDataFormat_Units_set(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.UnitsType p1);
     [DllImport(L)]
-    public static extern short axs(AecDbScheduleDataFormat* o);
+    public static extern short AecDbScheduleDataFormat_Precision_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axr(AecDbScheduleDataFormat* o, short p1);
+    public static extern int AecDbScheduleDataFormat_Precision_set(AecDbScheduleDataFormat* o, short p1);
     [DllImport(L)]
-    public static extern AecDbScheduleDataFormat.SeparatorType axq(AecDbScheduleDataFormat* o);
+    public static extern AecDbScheduleDataFormat.SeparatorType AecDbScheduleDataFormat_Separator_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axp(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.SeparatorType p1);
+    public static extern int AecDbScheduleDataFormat_Separator_set(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.SeparatorType p1);
     [DllImport(L)]
-    public static extern AecDbScheduleDataFormat.FractionType axo(AecDbScheduleDataFormat* o);
+    public static extern AecDbScheduleDataFormat.FractionType AecDbScheduleDataFormat_Fraction_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axn(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.FractionType p1);
+    public static extern int AecDbScheduleDataFormat_Fraction_set(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.FractionType p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool axm(AecDbScheduleDataFormat* o);
+    public static extern bool AecDbScheduleDataFormat_LeadingZeros_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axl(AecDbScheduleDataFormat* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecDbScheduleDataFormat_LeadingZeros_set(AecDbScheduleDataFormat* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool axk(AecDbScheduleDataFormat* o);
+    public static extern bool AecDbScheduleDataFormat_TrailingZeros_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axj(AecDbScheduleDataFormat* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecDbScheduleDataFormat_TrailingZeros_set(AecDbScheduleDataFormat* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool axi(AecDbScheduleDataFormat* o);
+    public static extern bool AecDbScheduleDataFormat_ZeroFeet_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axh(AecDbScheduleDataFormat* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecDbScheduleDataFormat_ZeroFeet_set(AecDbScheduleDataFormat* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool axg(AecDbScheduleDataFormat* o);
+    public static extern bool AecDbScheduleDataFormat_ZeroInches_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axf(AecDbScheduleDataFormat* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecDbScheduleDataFormat_ZeroInches_set(AecDbScheduleDataFormat* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)]
-    public static extern double axe(AecDbScheduleDataFormat* o);
+    public static extern double AecDbScheduleDataFormat_RoundOff_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axd(AecDbScheduleDataFormat* o, double p1);
+    public static extern int AecDbScheduleDataFormat_RoundOff_set(AecDbScheduleDataFormat* o, double p1);
     [DllImport(L)]
-    public static extern short axc(AecDbScheduleDataFormat* o);
+    public static extern short AecDbScheduleDataFormat_ZeroPadding_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int axb(AecDbScheduleDataFormat* o, short p1);
+    public static extern int AecDbScheduleDataFormat_ZeroPadding_set(AecDbScheduleDataFormat* o, short p1);
     [DllImport(L)]
-    public static extern AecDbScheduleDataFormat.SeparatorType awp(AecDbScheduleDataFormat* o);
+    public static extern AecDbScheduleDataFormat.SeparatorType AecDbScheduleDataFormat_SeparatorComma_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int awo(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.SeparatorType p1);
+    public static extern int AecDbScheduleDataFormat_SeparatorComma_set(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.SeparatorType p1);
     [DllImport(L)]
-    public static extern AecDbScheduleDataFormat.RoundingType awn(AecDbScheduleDataFormat* o);
+    public static extern AecDbScheduleDataFormat.RoundingType AecDbScheduleDataFormat_RoundingMode_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int awm(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.RoundingType p1);
+    public static extern int AecDbScheduleDataFormat_RoundingMode_set(AecDbScheduleDataFormat* o, AecDbScheduleDataFormat.RoundingType p1);
     [DllImport(L)]
-    public static extern double awl(AecDbScheduleDataFormat* o);
+    public static extern double AecDbScheduleDataFormat_Scale_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int awk(AecDbScheduleDataFormat* o, double p1);
+    public static extern int AecDbScheduleDataFormat_Scale_set(AecDbScheduleDataFormat* o, double p1);
     [DllImport(L)]
-    public static extern int awh(AecDbScheduleDataFormat* o, AecUnitType* p1);
+    public static extern int AecDbScheduleDataFormat_UnitType_set(AecDbScheduleDataFormat* o, AecUnitType* p1);
     [DllImport(L)]
-    public static extern AecUnit.BuiltinTypes awg(AecDbScheduleDataFormat* o);
+    public static extern AecUnit.BuiltinTypes AecDbScheduleDataFormat_BuiltinType_get(AecDbScheduleDataFormat* o);
     [DllImport(L)]
-    public static extern int awf(AecDbScheduleDataFormat* o, AecUnit.BuiltinTypes p1);
+    public static extern int AecDbScheduleDataFormat_BuiltinType_set(AecDbScheduleDataFormat* o, AecUnit.BuiltinTypes p1);
     [DllImport(L)]
-    public static extern double awe(AecDbScheduleDataFormat* o, double p1);
+    public static extern double AecDbScheduleDataFormat_DoRoundOff(AecDbScheduleDataFormat* o, double p1);
     [DllImport(L)]
-    public static extern uint aou(AecPropertyDef* o);
+    public static extern uint AecPropertyDef_Id_get(AecPropertyDef* o);
     [DllImport(L)]
-    public static extern int are(AecPropertyDef* o, uint p1);
+    public static extern int AecPropertyDef_Id_set(AecPropertyDef* o, uint p1);
     [DllImport(L)]
-    public static extern AecPropertyDef.DataType ard(AecPropertyDef* o);
+    public static extern AecPropertyDef.DataType AecPropertyDef_DataType_get(AecPropertyDef* o);
     [DllImport(L)]
-    public static extern int arc(AecPropertyDef* o, AecPropertyDef.DataType p1);
+    public static extern int AecPropertyDef_DataType_set(AecPropertyDef* o, AecPropertyDef.DataType p1);
     [DllImport(L)]
-    public static extern int arb(AecPropertyDef* o);
+    public static extern int AecPropertyDef_ClearAutomaticData(AecPropertyDef* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool aqf(AecPropertyDef* o);
+    public static extern bool AecPropertyDef_Automatic_get(AecPropertyDef* o);
     [DllImport(L)]
-    public static extern int aqr(AecPropertyDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDef_Automatic_set(AecPropertyDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool aqe(AecPropertyDef* o);
+    public static extern bool AecPropertyDef_DefaultIsUnspecified_get(AecPropertyDef* o);
     [DllImport(L)]
-    public static extern int aqd(AecPropertyDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDef_DefaultIsUnspecified_set(AecPropertyDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool aqc(AecPropertyDef* o);
+    public static extern bool AecPropertyDef_IsLocked_get(AecPropertyDef* o);
     [DllImport(L)]
-    public static extern int aqb(AecPropertyDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDef_IsLocked_set(AecPropertyDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)]
-    public static extern int apt(AecPropertyDef* o, AecUnitType* p1);
+    public static extern int AecPropertyDef_UnitType_set(AecPropertyDef* o, AecUnitType* p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool apy(AecPropertyDef* o);
+    public static extern bool AecPropertyDef_ContainsFields_get(AecPropertyDef* o);
     [DllImport(L)]
-    public static extern int apx(AecPropertyDef* o);
+    public static extern int AecPropertyDef_ClearFieldData(AecPropertyDef* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool aps(AecPropertyDef* o);
+    public static extern bool AecPropertyDef_IsReadOnly_get(AecPropertyDef* o);
     [DllImport(L)]
-    public static extern int apr(AecPropertyDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDef_IsReadOnly_set(AecPropertyDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool apq(AecPropertyDef* o);
+    public static extern bool AecPropertyDef_IsVisible_get(AecPropertyDef* o);
     [DllImport(L)]
-    public static extern int app(AecPropertyDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDef_IsVisible_set(AecPropertyDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)]
-    public static extern int apo(AecPropertyDef* o);
+    public static extern int AecPropertyDef_DisplayOrder_get(AecPropertyDef* o);
     [DllImport(L)]
-    public static extern uint arq(AecPropertyDefAnchor* o);
+    public static extern uint AecPropertyDefAnchor_PropertyDefinitionId_get(AecPropertyDefAnchor* o);
     [DllImport(L)]
-    public static extern int arp(AecPropertyDefAnchor* o, uint p1);
+    public static extern int AecPropertyDefAnchor_PropertyDefinitionId_set(AecPropertyDefAnchor* o, uint p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool aro(AecPropertyDefAnchor* o);
+    public static extern bool AecPropertyDefAnchor_UsePropertyDefinitionNamesForDescription_get(AecPropertyDefAnchor* o);
     [DllImport(L)]
-    public static extern int arn(AecPropertyDefAnchor* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDefAnchor_UsePropertyDefinitionNamesForDescription_set(AecPropertyDefAnchor* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool arm(AecPropertyDefAnchor* o);
+    public static extern bool AecPropertyDefAnchor_Valid_get(AecPropertyDefAnchor* o);
     [DllImport(L)]
-    public static extern uint ary(AecPropertyDefClassification* o);
+    public static extern uint AecPropertyDefClassification_PropertyDefinitionId_get(AecPropertyDefClassification* o);
     [DllImport(L)]
-    public static extern int arx(AecPropertyDefClassification* o, uint p1);
+    public static extern int AecPropertyDefClassification_PropertyDefinitionId_set(AecPropertyDefClassification* o, uint p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool arw(AecPropertyDefClassification* o);
+    public static extern bool AecPropertyDefClassification_UseClassificationNamesForDescription_get(AecPropertyDefClassification* o);
     [DllImport(L)]
-    public static extern int arv(AecPropertyDefClassification* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDefClassification_UseClassificationNamesForDescription_set(AecPropertyDefClassification* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool aru(AecPropertyDefClassification* o);
+    public static extern bool AecPropertyDefClassification_Valid_get(AecPropertyDefClassification* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool asj(AecPropertyDefFormula* o);
+    public static extern bool AecPropertyDefFormula_UseFormulaForDescription_get(AecPropertyDefFormula* o);
     [DllImport(L)]
-    public static extern int asi(AecPropertyDefFormula* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDefFormula_UseFormulaForDescription_set(AecPropertyDefFormula* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool asg(AecPropertyDefFormula* o);
+    public static extern bool AecPropertyDefFormula_HasQuantity_get(AecPropertyDefFormula* o);
     [DllImport(L)]
-    public static extern AecPropertyDefGraphic.GraphicType ato(AecPropertyDefGraphic* o);
+    public static extern AecPropertyDefGraphic.GraphicType AecPropertyDefGraphic_GraphicType_get(AecPropertyDefGraphic* o);
     [DllImport(L)]
-    public static extern int atn(AecPropertyDefGraphic* o, AecPropertyDefGraphic.GraphicType p1);
+    public static extern int AecPropertyDefGraphic_GraphicType_set(AecPropertyDefGraphic* o, AecPropertyDefGraphic.GraphicType p1);
     [DllImport(L)]
-    public static extern char* atg(AecPropertyDefGraphic* o);
+    public static extern char* AecPropertyDefGraphic_LayerKey_get(AecPropertyDefGraphic* o);
     [DllImport(L)]
-    public static extern double ate(AecPropertyDefGraphic* o);
+    public static extern double AecPropertyDefGraphic_Rotation_get(AecPropertyDefGraphic* o);
     [DllImport(L)]
-    public static extern int atd(AecPropertyDefGraphic* o, double p1);
+    public static extern int AecPropertyDefGraphic_Rotation_set(AecPropertyDefGraphic* o, double p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool atc(AecPropertyDefGraphic* o);
+    public static extern bool AecPropertyDefGraphic_UsePropertyDefinitionNamesForDescription_get(AecPropertyDefGraphic* o);
     [DllImport(L)]
-    public static extern int atb(AecPropertyDefGraphic* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDefGraphic_UsePropertyDefinitionNamesForDescription_set(AecPropertyDefGraphic* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)]
-    public static extern AcRxClass* atz(AecPropertyDefLocation* o);
+    public static extern AcRxClass* AecPropertyDefLocation_AppliesTo_get(AecPropertyDefLocation* o);
     [DllImport(L)]
-    public static extern int aty(AecPropertyDefLocation* o, AcRxClass* p1);
+    public static extern int AecPropertyDefLocation_AppliesTo_set(AecPropertyDefLocation* o, AcRxClass* p1);
     [DllImport(L)]
-    public static extern uint atv(AecPropertyDefLocation* o);
+    public static extern uint AecPropertyDefLocation_PropertyDefinitionId_get(AecPropertyDefLocation* o);
     [DllImport(L)]
-    public static extern int atu(AecPropertyDefLocation* o, uint p1);
+    public static extern int AecPropertyDefLocation_PropertyDefinitionId_set(AecPropertyDefLocation* o, uint p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool att(AecPropertyDefLocation* o);
+    public static extern bool AecPropertyDefLocation_UsePropertyDefinitionNamesForDescription_get(AecPropertyDefLocation* o);
     [DllImport(L)]
-    public static extern int ats(AecPropertyDefLocation* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDefLocation_UsePropertyDefinitionNamesForDescription_set(AecPropertyDefLocation* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool atr(AecPropertyDefLocation* o);
+    public static extern bool AecPropertyDefLocation_Valid_get(AecPropertyDefLocation* o);
     [DllImport(L)]
-    public static extern int auj(AecPropertyDefProject* o);
+    public static extern int AecPropertyDefProject_ProjectDataType_get(AecPropertyDefProject* o);
     [DllImport(L)]
-    public static extern int aui(AecPropertyDefProject* o, int p1);
+    public static extern int AecPropertyDefProject_ProjectDataType_set(AecPropertyDefProject* o, int p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool aud(AecPropertyDefProject* o);
+    public static extern bool AecPropertyDefProject_UseProjectInfoForDescription_get(AecPropertyDefProject* o);
     [DllImport(L)]
-    public static extern int auc(AecPropertyDefProject* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecPropertyDefProject_UseProjectInfoForDescription_set(AecPropertyDefProject* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)]
-    public static extern int aum(AecDbPropertySetDef* o, AecPropertyDef* p1);
+    public static extern int AecDbPropertySetDef_Add(AecDbPropertySetDef* o, AecPropertyDef* p1);
     [DllImport(L)]
-    public static extern int aox(AecDbPropertySetDef* o);
+    public static extern int AecDbPropertySetDef_Count_get(AecDbPropertySetDef* o);
     [DllImport(L)]
-    public static extern int aup(AecDbPropertySetDef* o, int p1, AecPropertyDef* p2);
+    public static extern int AecDbPropertySetDef_Insert(AecDbPropertySetDef* o, int p1, AecPropertyDef* p2);
     [DllImport(L)]
-    public static extern AecPropertyDef* aow(AecDbPropertySetDef* o, int p1);
+    public static extern AecPropertyDef* AecDbPropertySetDef_GetAt(AecDbPropertySetDef* o, int p1);
     [DllImport(L)]
-    public static extern int auo(AecDbPropertySetDef* o, int p1);
+    public static extern int AecDbPropertySetDef_RemoveAt(AecDbPropertySetDef* o, int p1);
     [DllImport(L)]
-    public static extern void aun(AecDbPropertySetDef* o);
+    public static extern void AecDbPropertySetDef_Clear(AecDbPropertySetDef* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool anz(AecDbPropertySetDef* o);
+    public static extern bool AecDbPropertySetDef_AppliesToAll_get(AecDbPropertySetDef* o);
     [DllImport(L)]
-    public static extern int any(AecDbPropertySetDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecDbPropertySetDef_AppliesToAll_set(AecDbPropertySetDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)]
-    public static extern AecClassificationArray* anx(AecDbPropertySetDef* o);
+    public static extern AecClassificationArray* AecDbPropertySetDef_ClassificationFilter_get(AecDbPropertySetDef* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool anw(AecDbPropertySetDef* o);
+    public static extern bool AecDbPropertySetDef_IsVisible_get(AecDbPropertySetDef* o);
     [DllImport(L)]
-    public static extern int anv(AecDbPropertySetDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecDbPropertySetDef_IsVisible_set(AecDbPropertySetDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool anu(AecDbPropertySetDef* o);
+    public static extern bool AecDbPropertySetDef_IsWriteable_get(AecDbPropertySetDef* o);
     [DllImport(L)]
-    public static extern int ant(AecDbPropertySetDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecDbPropertySetDef_IsWriteable_set(AecDbPropertySetDef* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool ans(AecDbPropertySetDef* o);
+    public static extern bool AecDbPropertySetDef_IsStyleBased_get(AecDbPropertySetDef* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool anr(AecDbPropertySetDef* o, AecDbPropertySetDef* p1);
-    [DllImport(L, EntryPoint = "anf_unit")]
-    public static extern int anf(AecDbPropertySet* o, uint p1, double p2, AecUnitType* p3);
-    [DllImport(L, EntryPoint = "anf_real")]
-    public static extern int anf(AecDbPropertySet* o, uint p1, double p2);
-    [DllImport(L, EntryPoint = "anf_int")]
-    public static extern int anf(AecDbPropertySet* o, uint p1, int p2);
-    [DllImport(L, EntryPoint = "anf_bool")]
-    public static extern int anf(AecDbPropertySet* o, uint p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+    public static extern bool AecDbPropertySetDef_IsEquivalent(AecDbPropertySetDef* o, AecDbPropertySetDef* p1);
+    [DllImport(L, EntryPoint = "AecDbPropertySet_SetAt_unit")]
+    public static extern int AecDbPropertySet_SetAt(AecDbPropertySet* o, uint p1, double p2, AecUnitType* p3);
+    [DllImport(L, EntryPoint = "AecDbPropertySet_SetAt_real")]
+    public static extern int AecDbPropertySet_SetAt(AecDbPropertySet* o, uint p1, double p2);
+    [DllImport(L, EntryPoint = "AecDbPropertySet_SetAt_int")]
+    public static extern int AecDbPropertySet_SetAt(AecDbPropertySet* o, uint p1, int p2);
+    [DllImport(L, EntryPoint = "AecDbPropertySet_SetAt_bool")]
+    public static extern int AecDbPropertySet_SetAt(AecDbPropertySet* o, uint p1, [MarshalAs(UnmanagedType.U1)] bool p2);
     [DllImport(L)]
-    public static extern int amy(AecDbPropertySet* o, AecDbPropertySetDef* p1, AcDbObject* p2);
+    public static extern int AecDbPropertySet_Synchronize(AecDbPropertySet* o, AecDbPropertySetDef* p1, AcDbObject* p2);
     [DllImport(L)]
-    public static extern int amt(AecDbPropertySet* o);
+    public static extern int AecDbPropertySet_UpdateAutoIncrementProperties(AecDbPropertySet* o);
     [DllImport(L)]
-    public static extern int ams(AecDbPropertySet* o);
+    public static extern int AecDbPropertySet_UpdateReferencingAttributes(AecDbPropertySet* o);
     [DllImport(L)]
-    public static extern uint apl(AecProperty* o);
+    public static extern uint AecProperty_Id_get(AecProperty* o);
     [DllImport(L)]
-    public static extern int apk(AecProperty* o, uint p1);
+    public static extern int AecProperty_Id_set(AecProperty* o, uint p1);
     [DllImport(L)]
-    public static extern AecPropertyDef.DataType apj(AecProperty* o);
+    public static extern AecPropertyDef.DataType AecProperty_DataType_get(AecProperty* o);
     [DllImport(L)]
-    public static extern int api(AecProperty* o, AecPropertyDef.DataType p1);
+    public static extern int AecProperty_DataType_set(AecProperty* o, AecPropertyDef.DataType p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool aph(AecProperty* o);
+    public static extern bool AecProperty_IsUnspecified_get(AecProperty* o);
     [DllImport(L)]
-    public static extern int apg(AecProperty* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecProperty_IsUnspecified_set(AecProperty* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool apf(AecProperty* o);
+    public static extern bool AecProperty_ContainsFields_get(AecProperty* o);
     [DllImport(L)]
-    public static extern int ape(AecProperty* o);
+    public static extern int AecProperty_ClearFieldData(AecProperty* o);
     [DllImport(L)]
-    public static extern void apb(AecProperty* o, AecUnitType* p1);
+    public static extern void AecProperty_UnitType_get(AecProperty* o, AecUnitType* p1);
     [DllImport(L)]
-    public static extern int apa(AecProperty* o, AecUnitType* p1);
+    public static extern int AecProperty_UnitType_set(AecProperty* o, AecUnitType* p1);
     [DllImport(L)]
-    public static extern AecProperty* aoy(AecDbPropertySet* o, int p1);
+    public static extern AecProperty* AecDbPropertySet_GetAt(AecDbPropertySet* o, int p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool avu(AecDbAnchorExtendedTagToEnt* o);
+    public static extern bool AecDbAnchorExtendedTagToEnt_ForceHorizontal_get(AecDbAnchorExtendedTagToEnt* o);
     [DllImport(L)]
-    public static extern int avv(AecDbAnchorExtendedTagToEnt* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecDbAnchorExtendedTagToEnt_ForceHorizontal_set(AecDbAnchorExtendedTagToEnt* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool avs(AecDbAnchorExtendedTagToEnt* o);
+    public static extern bool AecDbAnchorExtendedTagToEnt_AllowIndependentUpdate_get(AecDbAnchorExtendedTagToEnt* o);
     [DllImport(L)]
-    public static extern int avt(AecDbAnchorExtendedTagToEnt* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecDbAnchorExtendedTagToEnt_AllowIndependentUpdate_set(AecDbAnchorExtendedTagToEnt* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)]
-    public static extern uint aol(AecDisplayThemeScheduleDataRule* o);
+    public static extern uint AecDisplayThemeScheduleDataRule_PropertyDefinitionId_get(AecDisplayThemeScheduleDataRule* o);
     [DllImport(L)]
-    public static extern int aok(AecDisplayThemeScheduleDataRule* o, uint p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+    public static extern int AecDisplayThemeScheduleDataRule_SetPropertyDefinitionId(AecDisplayThemeScheduleDataRule* o, uint p1, [MarshalAs(UnmanagedType.U1)] bool p2);
     [DllImport(L)]
     public static extern char* AecDbScheduleTable_Title_get(AecDbScheduleTable* o);
     [DllImport(L)]
@@ -450,113 +450,113 @@ public static unsafe class Module1
     [DllImport(L)]
     public static extern int AecDbScheduleTable_ScheduleTablePageMaxHeightOperation_SetAt(AecDbScheduleTable* o, int p1, double p2);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bee(AecScheduleTableCellFormatOverride* o);
+    public static extern bool AecScheduleTableCellFormatOverride_HasOverrides_get(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bed(AecScheduleTableCellFormatOverride* o);
+    public static extern bool AecScheduleTableCellFormatOverride_OverrideTextStyleId_get(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)]
-    public static extern void bec(AecScheduleTableCellFormatOverride* o);
+    public static extern void AecScheduleTableCellFormatOverride_ClearTextStyleIdOverride(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool beb(AecScheduleTableCellFormatOverride* o);
+    public static extern bool AecScheduleTableCellFormatOverride_OverrideAlignment_get(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)]
-    public static extern void bea(AecScheduleTableCellFormatOverride* o);
+    public static extern void AecScheduleTableCellFormatOverride_ClearAlignmentOverride(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bdz(AecScheduleTableCellFormatOverride* o);
+    public static extern bool AecScheduleTableCellFormatOverride_OverrideWidth_get(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)]
-    public static extern void bdy(AecScheduleTableCellFormatOverride* o);
+    public static extern void AecScheduleTableCellFormatOverride_ClearWidthOverride(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bdx(AecScheduleTableCellFormatOverride* o);
+    public static extern bool AecScheduleTableCellFormatOverride_OverrideHeight_get(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)]
-    public static extern void bdw(AecScheduleTableCellFormatOverride* o);
+    public static extern void AecScheduleTableCellFormatOverride_ClearHeightOverride(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bdv(AecScheduleTableCellFormatOverride* o);
+    public static extern bool AecScheduleTableCellFormatOverride_OverrideGap_get(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)]
-    public static extern void bdu(AecScheduleTableCellFormatOverride* o);
+    public static extern void AecScheduleTableCellFormatOverride_ClearGapOverride(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bdt(AecScheduleTableCellFormatOverride* o);
+    public static extern bool AecScheduleTableCellFormatOverride_OverrideRotationType_get(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)]
-    public static extern void bds(AecScheduleTableCellFormatOverride* o);
+    public static extern void AecScheduleTableCellFormatOverride_ClearRotationTypeOverride(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bdr(AecScheduleTableCellFormatOverride* o);
+    public static extern bool AecScheduleTableCellFormatOverride_OverrideMatrixSymbolType_get(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)]
-    public static extern void bdq(AecScheduleTableCellFormatOverride* o);
+    public static extern void AecScheduleTableCellFormatOverride_ClearMatrixSymbolTypeOverride(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bdp(AecScheduleTableCellFormatOverride* o);
+    public static extern bool AecScheduleTableCellFormatOverride_OverrideUseMatrixForTrueFalse_get(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)]
-    public static extern void bdo(AecScheduleTableCellFormatOverride* o);
+    public static extern void AecScheduleTableCellFormatOverride_ClearUseMatrixForTrueFalseOverride(AecScheduleTableCellFormatOverride* o);
     [DllImport(L)]
-    public static extern void bdm(AecScheduleTableCellFormatOverride* o, AecScheduleTableCellFormat* p1);
+    public static extern void AecScheduleTableCellFormatOverride_DefaultCellFormat_set(AecScheduleTableCellFormatOverride* o, AecScheduleTableCellFormat* p1);
     [DllImport(L)]
-    public static extern double bek(AecScheduleTableColumn* o);
+    public static extern double AecScheduleTableColumn_CellWidth_get(AecScheduleTableColumn* o);
     [DllImport(L)]
-    public static extern void bej(AecScheduleTableColumn* o, double p1);
+    public static extern void AecScheduleTableColumn_CellWidth_set(AecScheduleTableColumn* o, double p1);
     [DllImport(L)]
-    public static extern void bei(AecScheduleTableColumn* o, double p1);
+    public static extern void AecScheduleTableColumn_SetFixedCellWidth(AecScheduleTableColumn* o, double p1);
     [DllImport(L)]
-    public static extern void beh(AecScheduleTableColumn* o, AecScheduleTableUniqueVariantArray* p1);
+    public static extern void AecScheduleTableColumn_MatrixValues_set(AecScheduleTableColumn* o, AecScheduleTableUniqueVariantArray* p1);
     [DllImport(L)]
-    public static extern void beg(AecScheduleTableColumn* o);
+    public static extern void AecScheduleTableColumn_dtor(AecScheduleTableColumn* o);
     [DllImport(L, EntryPoint = "_delete")]
     public static extern void delete(void* o, ulong p1);
     [DllImport(L)]
-    public static extern AecScheduleTableSorting.SortOrder bfb(AecScheduleTableSorting* o);
+    public static extern AecScheduleTableSorting.SortOrder AecScheduleTableSorting_SortOrder_get(AecScheduleTableSorting* o);
     [DllImport(L)]
-    public static extern int bfa(AecScheduleTableSorting* o, AecScheduleTableSorting.SortOrder p1);
+    public static extern int AecScheduleTableSorting_SortOrder_set(AecScheduleTableSorting* o, AecScheduleTableSorting.SortOrder p1);
     [DllImport(L)]
-    public static extern int bey(AecScheduleTableSorting* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecScheduleTableSorting_UseGroupHeader_set(AecScheduleTableSorting* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bez(AecScheduleTableSorting* o);
+    public static extern bool AecScheduleTableSorting_UseGroupHeader_get(AecScheduleTableSorting* o);
     [DllImport(L)]
-    public static extern char* bex(AecScheduleTableSorting* o);
+    public static extern char* AecScheduleTableSorting_GroupHeader_get(AecScheduleTableSorting* o);
     [DllImport(L)]
-    public static extern int beu(AecScheduleTableSorting* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecScheduleTableSorting_UseSubTotalHeader_set(AecScheduleTableSorting* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bev(AecScheduleTableSorting* o);
+    public static extern bool AecScheduleTableSorting_UseSubTotalHeader_get(AecScheduleTableSorting* o);
     [DllImport(L)]
-    public static extern char* bet(AecScheduleTableSorting* o);
+    public static extern char* AecScheduleTableSorting_SubTotalHeader_get(AecScheduleTableSorting* o);
     [DllImport(L)]
-    public static extern int beq(AecScheduleTableSorting* o, [MarshalAs(UnmanagedType.U1)] bool p1);
+    public static extern int AecScheduleTableSorting_FormulaColumn_set(AecScheduleTableSorting* o, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool ber(AecScheduleTableSorting* o);
+    public static extern bool AecScheduleTableSorting_FormulaColumn_get(AecScheduleTableSorting* o);
     [DllImport(L)]
-    public static extern int bhe(AecScheduleTableStyleHeaderTree* o);
+    public static extern int AecScheduleTableStyleHeaderTree_MaxLevel_get(AecScheduleTableStyleHeaderTree* o);
     [DllImport(L)]
-    public static extern void bhc(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleHeaderNode* p1);
+    public static extern void AecScheduleTableStyleHeaderTree_DeleteNode(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleHeaderNode* p1);
     [DllImport(L)]
-    public static extern AecScheduleTableStyleHeaderNode* bhb(AecScheduleTableStyleHeaderTree* o);
+    public static extern AecScheduleTableStyleHeaderNode* AecScheduleTableStyleHeaderTree_Root_get(AecScheduleTableStyleHeaderTree* o);
     [DllImport(L)]
-    public static extern void bha(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleHeaderNode* p1, int p2);
+    public static extern void AecScheduleTableStyleHeaderTree_ShiftNode(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleHeaderNode* p1, int p2);
     [DllImport(L)]
-    public static extern void bgz(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleHeaderNode* p1, AecScheduleTableStyleHeaderNode* p2, int p3, AecScheduleTableStyleHeaderNode* p4, int p5);
+    public static extern void AecScheduleTableStyleHeaderTree_MoveNode(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleHeaderNode* p1, AecScheduleTableStyleHeaderNode* p2, int p3, AecScheduleTableStyleHeaderNode* p4, int p5);
     [DllImport(L)]
-    public static extern int bgy(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleHeaderNode* p1, AecScheduleTableStyleHeaderNode* p2);
+    public static extern int AecScheduleTableStyleHeaderTree_IsNodeChildOf(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleHeaderNode* p1, AecScheduleTableStyleHeaderNode* p2);
     [DllImport(L)]
-    public static extern int bgx(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleHeaderNode* p1);
+    public static extern int AecScheduleTableStyleHeaderTree_Contains(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleHeaderNode* p1);
     [DllImport(L)]
-    public static extern void bgw(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleColumn* p1);
+    public static extern void AecScheduleTableStyleHeaderTree_Add(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleColumn* p1);
     [DllImport(L)]
-    public static extern void bgv(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleColumn* p1, int p2);
+    public static extern void AecScheduleTableStyleHeaderTree_Insert(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleColumn* p1, int p2);
     [DllImport(L)]
-    public static extern void bgu(AecScheduleTableStyleHeaderTree* o);
+    public static extern void AecScheduleTableStyleHeaderTree_RemoveAll(AecScheduleTableStyleHeaderTree* o);
     [DllImport(L)]
-    public static extern void bgt(AecScheduleTableStyleHeaderTree* o, int p1);
+    public static extern void AecScheduleTableStyleHeaderTree_RemoveAt(AecScheduleTableStyleHeaderTree* o, int p1);
     [DllImport(L)]
-    public static extern AecScheduleTableStyleColumn* bgs(AecScheduleTableStyleHeaderTree* o, int p1);
+    public static extern AecScheduleTableStyleColumn* AecScheduleTableStyleHeaderTree_GetAt(AecScheduleTableStyleHeaderTree* o, int p1);
     [DllImport(L)]
-    public static extern int bgr(AecScheduleTableStyleHeaderTree* o);
+    public static extern int AecScheduleTableStyleHeaderTree_GetCount(AecScheduleTableStyleHeaderTree* o);
+    [DllImport(L, EntryPoint = "AecScheduleTableStyleHeaderTree_IndexOfColumn")]
+    public static extern int AecScheduleTableStyleHeaderTree_IndexOf(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleColumn* p1);
     [DllImport(L)]
-    public static extern int bgq(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleColumn* p1);
+    public static extern void AecScheduleTableStyleHeaderTree_Prepend(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleColumn* p1);
     [DllImport(L)]
-    public static extern void bgp(AecScheduleTableStyleHeaderTree* o, AecScheduleTableStyleColumn* p1);
+    public static extern AecScheduleTableStyleHeaderNode* AecScheduleTableStyleHeaderTreeIterator_GetNext(AecScheduleTableStyleHeaderTreeIterator* o);
     [DllImport(L)]
-    public static extern AecScheduleTableStyleHeaderNode* bhi(AecScheduleTableStyleHeaderTreeIterator* o);
+    public static extern void AecScheduleTableStyleHeaderTreeIterator_Reset(AecScheduleTableStyleHeaderTreeIterator* o);
     [DllImport(L)]
-    public static extern void bhh(AecScheduleTableStyleHeaderTreeIterator* o);
-    [DllImport(L)]
-    public static extern void bhg(AecScheduleTableStyleHeaderTreeIterator* o);
+    public static extern void AecScheduleTableStyleHeaderTreeIterator_Dump(AecScheduleTableStyleHeaderTreeIterator* o);
     [DllImport(L, EntryPoint = "_new")]
     public static extern void* @new(ulong o);
     [DllImport(L)]
-    public static extern AecScheduleTableHeaderPosition* adu(AecScheduleHeaderPositionNode* o, AecScheduleTableHeaderPosition* p1);
+    public static extern AecScheduleTableHeaderPosition* AecScheduleHeaderPositionNode_Position_get(AecScheduleHeaderPositionNode* o, AecScheduleTableHeaderPosition* p1);
     [DllImport(L)]
     public static extern int AecScheduleTableUniqueVariantArray_Count_get(AecScheduleTableUniqueVariantArray* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
@@ -566,15 +566,15 @@ public static unsafe class Module1
     [DllImport(L)]
     public static extern void AecScheduleTableUniqueVariantArray_dtor(AecScheduleTableUniqueVariantArray* o);
     [DllImport(L)] [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool bhx(AecScheduleTableVariantMatrix* o, int p1, int p2);
+    public static extern bool AecScheduleTableVariantMatrix_SwapColumns(AecScheduleTableVariantMatrix* o, int p1, int p2);
     [DllImport(L)]
-    public static extern void bhw(AecScheduleTableVariantMatrix* o, AecScheduleTableColumnOrder* p1);
+    public static extern void AecScheduleTableVariantMatrix_SortRows(AecScheduleTableVariantMatrix* o, AecScheduleTableColumnOrder* p1);
     [DllImport(L)]
-    public static extern AecScheduleTableVariantMatrix* bhv(AecScheduleTableVariantMatrix* o, int p1, int p2, int p3, int p4);
+    public static extern AecScheduleTableVariantMatrix* AecScheduleTableVariantMatrix_CreateQuantity(AecScheduleTableVariantMatrix* o, int p1, int p2, int p3, int p4);
     [DllImport(L)]
-    public static extern void bhu(AecScheduleTableVariantMatrix* o, int p1, AecIdAndBlockRefPathContainer* p2, int p3);
+    public static extern void AecScheduleTableVariantMatrix_GetRowDataAt(AecScheduleTableVariantMatrix* o, int p1, AecIdAndBlockRefPathContainer* p2, int p3);
     [DllImport(L)]
-    public static extern void bht(AecScheduleTableVariantMatrix* o, int p1, AecIdAndBlockRefPathContainer* p2, int p3);
+    public static extern void AecScheduleTableVariantMatrix_AppendRowDataAt(AecScheduleTableVariantMatrix* o, int p1, AecIdAndBlockRefPathContainer* p2, int p3);
 
     // Entry points of members that the wrapper library adds.
     [DllImport(L)] public static extern int AecDbPropertySet_Count_get(AecDbPropertySet* o);

@@ -210,24 +210,24 @@ API void* _new(size_t size) { return ::operator new(std::max(size, sizeof(Obj)))
 API void _delete(void* p, size_t) { ::operator delete(p); }
 
 // ---- Property data format ----
-GET(axw, int, "Case") SET(axv, int, "Case")
-GET(axu, int, "Units") SET(axt, int, "Units")
-GET(axs, short, "Precision") SET(axr, short, "Precision")
-GET(axq, int, "Separator") SET(axp, int, "Separator")
-GET(axo, int, "Fraction") SET(axn, int, "Fraction")
-GET(axm, bool, "LeadingZeros") SET(axl, bool, "LeadingZeros")
-GET(axk, bool, "TrailingZeros") SET(axj, bool, "TrailingZeros")
-GET(axi, bool, "ZeroFeet") SET(axh, bool, "ZeroFeet")
-GET(axg, bool, "ZeroInches") SET(axf, bool, "ZeroInches")
-GET(axe, double, "RoundOff") SET(axd, double, "RoundOff")
-GET(axc, short, "ZeroPadding") SET(axb, short, "ZeroPadding")
-GET(awp, int, "SeparatorComma") SET(awo, int, "SeparatorComma")
-GET(awn, int, "RoundingMode") SET(awm, int, "RoundingMode")
-GET(awl, double, "Scale") SET(awk, double, "Scale")
-SETOBJ(awh, "UnitType")
-GET(awg, int, "BuiltinType") SET(awf, int, "BuiltinType")
+GET(AecDbScheduleDataFormat_Case_get, int, "Case") SET(AecDbScheduleDataFormat_Case_set, int, "Case")
+GET(AecDbScheduleDataFormat_Units_get, int, "Units") SET(AecDbScheduleDataFormat_Units_set, int, "Units")
+GET(AecDbScheduleDataFormat_Precision_get, short, "Precision") SET(AecDbScheduleDataFormat_Precision_set, short, "Precision")
+GET(AecDbScheduleDataFormat_Separator_get, int, "Separator") SET(AecDbScheduleDataFormat_Separator_set, int, "Separator")
+GET(AecDbScheduleDataFormat_Fraction_get, int, "Fraction") SET(AecDbScheduleDataFormat_Fraction_set, int, "Fraction")
+GET(AecDbScheduleDataFormat_LeadingZeros_get, bool, "LeadingZeros") SET(AecDbScheduleDataFormat_LeadingZeros_set, bool, "LeadingZeros")
+GET(AecDbScheduleDataFormat_TrailingZeros_get, bool, "TrailingZeros") SET(AecDbScheduleDataFormat_TrailingZeros_set, bool, "TrailingZeros")
+GET(AecDbScheduleDataFormat_ZeroFeet_get, bool, "ZeroFeet") SET(AecDbScheduleDataFormat_ZeroFeet_set, bool, "ZeroFeet")
+GET(AecDbScheduleDataFormat_ZeroInches_get, bool, "ZeroInches") SET(AecDbScheduleDataFormat_ZeroInches_set, bool, "ZeroInches")
+GET(AecDbScheduleDataFormat_RoundOff_get, double, "RoundOff") SET(AecDbScheduleDataFormat_RoundOff_set, double, "RoundOff")
+GET(AecDbScheduleDataFormat_ZeroPadding_get, short, "ZeroPadding") SET(AecDbScheduleDataFormat_ZeroPadding_set, short, "ZeroPadding")
+GET(AecDbScheduleDataFormat_SeparatorComma_get, int, "SeparatorComma") SET(AecDbScheduleDataFormat_SeparatorComma_set, int, "SeparatorComma")
+GET(AecDbScheduleDataFormat_RoundingMode_get, int, "RoundingMode") SET(AecDbScheduleDataFormat_RoundingMode_set, int, "RoundingMode")
+GET(AecDbScheduleDataFormat_Scale_get, double, "Scale") SET(AecDbScheduleDataFormat_Scale_set, double, "Scale")
+SETOBJ(AecDbScheduleDataFormat_UnitType_set, "UnitType")
+GET(AecDbScheduleDataFormat_BuiltinType_get, int, "BuiltinType") SET(AecDbScheduleDataFormat_BuiltinType_set, int, "BuiltinType")
 // Rounds to a multiple of RoundOff: to the nearest (RoundOff 0), up (1) or down (2).
-API double awe(Obj* o, double v)
+API double AecDbScheduleDataFormat_DoRoundOff(Obj* o, double v)
 {
     double r = num(o, "RoundOff");
     if (r <= 0)
@@ -242,26 +242,26 @@ API double awe(Obj* o, double v)
 }
 
 // ---- Property definitions ----
-GET(aou, unsigned, "Id") SET(are, unsigned, "Id")
-GET(ard, int, "DataType") SET(arc, int, "DataType")
-API int arb(Obj* o) { return setnum(o, "Automatic", 0); }
-GET(aqf, bool, "Automatic") SET(aqr, bool, "Automatic")
-GET(aqe, bool, "DefaultIsUnspecified") SET(aqd, bool, "DefaultIsUnspecified")
-GET(aqc, bool, "IsLocked") SET(aqb, bool, "IsLocked")
-SETOBJ(apt, "UnitType")
-GET(apy, bool, "ContainsFields")
-API int apx(Obj* o) { return setnum(o, "ContainsFields", 0); }
-GET(aps, bool, "IsReadOnly") SET(apr, bool, "IsReadOnly")
-GET(apq, bool, "IsVisible") SET(app, bool, "IsVisible")
-GET(apo, int, "DisplayOrder")
-GET(arq, unsigned, "PropertyDefinitionId") SET(arp, unsigned, "PropertyDefinitionId")
-GET(aro, bool, "UsePropertyDefinitionNamesForDescription") SET(arn, bool, "UsePropertyDefinitionNamesForDescription")
-GET(arm, bool, "Valid")
-GET(ary, unsigned, "PropertyDefinitionId") SET(arx, unsigned, "PropertyDefinitionId")
-GET(arw, bool, "UseClassificationNamesForDescription") SET(arv, bool, "UseClassificationNamesForDescription")
-GET(aru, bool, "Valid")
-GET(asj, bool, "UseFormulaForDescription") SET(asi, bool, "UseFormulaForDescription")
-GET(asg, bool, "HasQuantity")
+GET(AecPropertyDef_Id_get, unsigned, "Id") SET(AecPropertyDef_Id_set, unsigned, "Id")
+GET(AecPropertyDef_DataType_get, int, "DataType") SET(AecPropertyDef_DataType_set, int, "DataType")
+API int AecPropertyDef_ClearAutomaticData(Obj* o) { return setnum(o, "Automatic", 0); }
+GET(AecPropertyDef_Automatic_get, bool, "Automatic") SET(AecPropertyDef_Automatic_set, bool, "Automatic")
+GET(AecPropertyDef_DefaultIsUnspecified_get, bool, "DefaultIsUnspecified") SET(AecPropertyDef_DefaultIsUnspecified_set, bool, "DefaultIsUnspecified")
+GET(AecPropertyDef_IsLocked_get, bool, "IsLocked") SET(AecPropertyDef_IsLocked_set, bool, "IsLocked")
+SETOBJ(AecPropertyDef_UnitType_set, "UnitType")
+GET(AecPropertyDef_ContainsFields_get, bool, "ContainsFields")
+API int AecPropertyDef_ClearFieldData(Obj* o) { return setnum(o, "ContainsFields", 0); }
+GET(AecPropertyDef_IsReadOnly_get, bool, "IsReadOnly") SET(AecPropertyDef_IsReadOnly_set, bool, "IsReadOnly")
+GET(AecPropertyDef_IsVisible_get, bool, "IsVisible") SET(AecPropertyDef_IsVisible_set, bool, "IsVisible")
+GET(AecPropertyDef_DisplayOrder_get, int, "DisplayOrder")
+GET(AecPropertyDefAnchor_PropertyDefinitionId_get, unsigned, "PropertyDefinitionId") SET(AecPropertyDefAnchor_PropertyDefinitionId_set, unsigned, "PropertyDefinitionId")
+GET(AecPropertyDefAnchor_UsePropertyDefinitionNamesForDescription_get, bool, "UsePropertyDefinitionNamesForDescription") SET(AecPropertyDefAnchor_UsePropertyDefinitionNamesForDescription_set, bool, "UsePropertyDefinitionNamesForDescription")
+GET(AecPropertyDefAnchor_Valid_get, bool, "Valid")
+GET(AecPropertyDefClassification_PropertyDefinitionId_get, unsigned, "PropertyDefinitionId") SET(AecPropertyDefClassification_PropertyDefinitionId_set, unsigned, "PropertyDefinitionId")
+GET(AecPropertyDefClassification_UseClassificationNamesForDescription_get, bool, "UseClassificationNamesForDescription") SET(AecPropertyDefClassification_UseClassificationNamesForDescription_set, bool, "UseClassificationNamesForDescription")
+GET(AecPropertyDefClassification_Valid_get, bool, "Valid")
+GET(AecPropertyDefFormula_UseFormulaForDescription_get, bool, "UseFormulaForDescription") SET(AecPropertyDefFormula_UseFormulaForDescription_set, bool, "UseFormulaForDescription")
+GET(AecPropertyDefFormula_HasQuantity_get, bool, "HasQuantity")
 TEXT(AecPropertyDefFormula_DisplayString_get, "Formula")
 // Takes a formula whose [property] references are balanced; it is stored and true returned.
 API bool AecPropertyDefFormula_createPosDataMap(Obj* o, const char16_t* text)
@@ -279,31 +279,31 @@ API bool AecPropertyDefFormula_createPosDataMap(Obj* o, const char16_t* text)
     o->vals["Formula"].text = s;
     return true;
 }
-GET(ato, int, "GraphicType") SET(atn, int, "GraphicType")
-TEXT(atg, "LayerKey")
-GET(ate, double, "Rotation") SET(atd, double, "Rotation")
-GET(atc, bool, "UsePropertyDefinitionNamesForDescription") SET(atb, bool, "UsePropertyDefinitionNamesForDescription")
-GETOBJ(atz, "AppliesTo") SETOBJ(aty, "AppliesTo")
-GET(atv, unsigned, "PropertyDefinitionId") SET(atu, unsigned, "PropertyDefinitionId")
-GET(att, bool, "UsePropertyDefinitionNamesForDescription") SET(ats, bool, "UsePropertyDefinitionNamesForDescription")
-GET(atr, bool, "Valid")
-GET(auj, int, "ProjectDataType") SET(aui, int, "ProjectDataType")
-GET(aud, bool, "UseProjectInfoForDescription") SET(auc, bool, "UseProjectInfoForDescription")
+GET(AecPropertyDefGraphic_GraphicType_get, int, "GraphicType") SET(AecPropertyDefGraphic_GraphicType_set, int, "GraphicType")
+TEXT(AecPropertyDefGraphic_LayerKey_get, "LayerKey")
+GET(AecPropertyDefGraphic_Rotation_get, double, "Rotation") SET(AecPropertyDefGraphic_Rotation_set, double, "Rotation")
+GET(AecPropertyDefGraphic_UsePropertyDefinitionNamesForDescription_get, bool, "UsePropertyDefinitionNamesForDescription") SET(AecPropertyDefGraphic_UsePropertyDefinitionNamesForDescription_set, bool, "UsePropertyDefinitionNamesForDescription")
+GETOBJ(AecPropertyDefLocation_AppliesTo_get, "AppliesTo") SETOBJ(AecPropertyDefLocation_AppliesTo_set, "AppliesTo")
+GET(AecPropertyDefLocation_PropertyDefinitionId_get, unsigned, "PropertyDefinitionId") SET(AecPropertyDefLocation_PropertyDefinitionId_set, unsigned, "PropertyDefinitionId")
+GET(AecPropertyDefLocation_UsePropertyDefinitionNamesForDescription_get, bool, "UsePropertyDefinitionNamesForDescription") SET(AecPropertyDefLocation_UsePropertyDefinitionNamesForDescription_set, bool, "UsePropertyDefinitionNamesForDescription")
+GET(AecPropertyDefLocation_Valid_get, bool, "Valid")
+GET(AecPropertyDefProject_ProjectDataType_get, int, "ProjectDataType") SET(AecPropertyDefProject_ProjectDataType_set, int, "ProjectDataType")
+GET(AecPropertyDefProject_UseProjectInfoForDescription_get, bool, "UseProjectInfoForDescription") SET(AecPropertyDefProject_UseProjectInfoForDescription_set, bool, "UseProjectInfoForDescription")
 
 // ---- Property set definitions ----
-API int aum(Obj* o, Obj* d) { o->lists["Definitions"].push_back(item(d)); return 0; }
-API int aox(Obj* o) { return (int)o->lists["Definitions"].size(); }
-API int aup(Obj* o, int i, Obj* d) { return insertAt(o->lists["Definitions"], i, d); }
-API Obj* aow(Obj* o, int i) { return at(o->lists["Definitions"], i); }
-API int auo(Obj* o, int i) { return removeAt(o->lists["Definitions"], i); }
-API void aun(Obj* o) { o->lists["Definitions"].clear(); }
-GET(anz, bool, "AppliesToAll") SET(any, bool, "AppliesToAll")
-GETOBJ(anx, "ClassificationFilter")
-GET(anw, bool, "IsVisible") SET(anv, bool, "IsVisible")
-GET(anu, bool, "IsWriteable") SET(ant, bool, "IsWriteable")
-GET(ans, bool, "IsStyleBased")
+API int AecDbPropertySetDef_Add(Obj* o, Obj* d) { o->lists["Definitions"].push_back(item(d)); return 0; }
+API int AecDbPropertySetDef_Count_get(Obj* o) { return (int)o->lists["Definitions"].size(); }
+API int AecDbPropertySetDef_Insert(Obj* o, int i, Obj* d) { return insertAt(o->lists["Definitions"], i, d); }
+API Obj* AecDbPropertySetDef_GetAt(Obj* o, int i) { return at(o->lists["Definitions"], i); }
+API int AecDbPropertySetDef_RemoveAt(Obj* o, int i) { return removeAt(o->lists["Definitions"], i); }
+API void AecDbPropertySetDef_Clear(Obj* o) { o->lists["Definitions"].clear(); }
+GET(AecDbPropertySetDef_AppliesToAll_get, bool, "AppliesToAll") SET(AecDbPropertySetDef_AppliesToAll_set, bool, "AppliesToAll")
+GETOBJ(AecDbPropertySetDef_ClassificationFilter_get, "ClassificationFilter")
+GET(AecDbPropertySetDef_IsVisible_get, bool, "IsVisible") SET(AecDbPropertySetDef_IsVisible_set, bool, "IsVisible")
+GET(AecDbPropertySetDef_IsWriteable_get, bool, "IsWriteable") SET(AecDbPropertySetDef_IsWriteable_set, bool, "IsWriteable")
+GET(AecDbPropertySetDef_IsStyleBased_get, bool, "IsStyleBased")
 // Equivalent: the same number of definitions, pairwise of the same class and values.
-API bool anr(Obj* a, Obj* b)
+API bool AecDbPropertySetDef_IsEquivalent(Obj* a, Obj* b)
 {
     const List& x = a->lists["Definitions"];
     const List& y = b->lists["Definitions"];
@@ -334,12 +334,12 @@ static int setValue(Obj* set, unsigned id, double v, int type, Obj* unit)
     setobj(p, "UnitType", unit);
     return 0;
 }
-API int anf_unit(Obj* o, unsigned id, double v, Obj* unit) { return setValue(o, id, v, 1, unit); }
-API int anf_real(Obj* o, unsigned id, double v) { return setValue(o, id, v, 1, nullptr); }
-API int anf_int(Obj* o, unsigned id, int v) { return setValue(o, id, v, 0, nullptr); }
-API int anf_bool(Obj* o, unsigned id, bool v) { return setValue(o, id, v, 3, nullptr); }
+API int AecDbPropertySet_SetAt_unit(Obj* o, unsigned id, double v, Obj* unit) { return setValue(o, id, v, 1, unit); }
+API int AecDbPropertySet_SetAt_real(Obj* o, unsigned id, double v) { return setValue(o, id, v, 1, nullptr); }
+API int AecDbPropertySet_SetAt_int(Obj* o, unsigned id, int v) { return setValue(o, id, v, 0, nullptr); }
+API int AecDbPropertySet_SetAt_bool(Obj* o, unsigned id, bool v) { return setValue(o, id, v, 3, nullptr); }
 // One property a definition: a property the set already holds for that id is kept.
-API int amy(Obj* o, Obj* def, Obj* dbObject)
+API int AecDbPropertySet_Synchronize(Obj* o, Obj* def, Obj* dbObject)
 {
     List props;
     for (const Value& d : def->lists["Definitions"])
@@ -360,28 +360,28 @@ API int amy(Obj* o, Obj* def, Obj* dbObject)
     setobj(o, "Object", dbObject);
     return 0;
 }
-CALL(amt)
-CALL(ams)
-API Obj* aoy(Obj* o, int i) { return at(o->lists["Properties"], i); }
+CALL(AecDbPropertySet_UpdateAutoIncrementProperties)
+CALL(AecDbPropertySet_UpdateReferencingAttributes)
+API Obj* AecDbPropertySet_GetAt(Obj* o, int i) { return at(o->lists["Properties"], i); }
 API int AecDbPropertySet_Count_get(Obj* o) { return (int)o->lists["Properties"].size(); }
-GET(apl, unsigned, "Id") SET(apk, unsigned, "Id")
-GET(apj, int, "DataType") SET(api, int, "DataType")
-GET(aph, bool, "IsUnspecified") SET(apg, bool, "IsUnspecified")
-GET(apf, bool, "ContainsFields")
-API int ape(Obj* o) { return setnum(o, "ContainsFields", 0); }
+GET(AecProperty_Id_get, unsigned, "Id") SET(AecProperty_Id_set, unsigned, "Id")
+GET(AecProperty_DataType_get, int, "DataType") SET(AecProperty_DataType_set, int, "DataType")
+GET(AecProperty_IsUnspecified_get, bool, "IsUnspecified") SET(AecProperty_IsUnspecified_set, bool, "IsUnspecified")
+GET(AecProperty_ContainsFields_get, bool, "ContainsFields")
+API int AecProperty_ClearFieldData(Obj* o) { return setnum(o, "ContainsFields", 0); }
 // Fills the caller's unit object with the values of the property's unit.
-API void apb(Obj* o, Obj* unit)
+API void AecProperty_UnitType_get(Obj* o, Obj* unit)
 {
     Obj* u = obj(o, "UnitType");
     unit->vals = u ? u->vals : std::map<std::string, Value>();
 }
-SETOBJ(apa, "UnitType")
+SETOBJ(AecProperty_UnitType_set, "UnitType")
 
 // ---- Anchors and display theme rules ----
-GET(avu, bool, "ForceHorizontal") SET(avv, bool, "ForceHorizontal")
-GET(avs, bool, "AllowIndependentUpdate") SET(avt, bool, "AllowIndependentUpdate")
-GET(aol, unsigned, "PropertyDefinitionId")
-API int aok(Obj* o, unsigned id, bool isUpdate)
+GET(AecDbAnchorExtendedTagToEnt_ForceHorizontal_get, bool, "ForceHorizontal") SET(AecDbAnchorExtendedTagToEnt_ForceHorizontal_set, bool, "ForceHorizontal")
+GET(AecDbAnchorExtendedTagToEnt_AllowIndependentUpdate_get, bool, "AllowIndependentUpdate") SET(AecDbAnchorExtendedTagToEnt_AllowIndependentUpdate_set, bool, "AllowIndependentUpdate")
+GET(AecDisplayThemeScheduleDataRule_PropertyDefinitionId_get, unsigned, "PropertyDefinitionId")
+API int AecDisplayThemeScheduleDataRule_SetPropertyDefinitionId(Obj* o, unsigned id, bool isUpdate)
 {
     setnum(o, "IsUpdate", isUpdate);
     return setnum(o, "PropertyDefinitionId", id);
@@ -508,7 +508,7 @@ API int AecDbScheduleTable_ScheduleTablePageMaxHeightOperation_GetCount(Obj* o) 
 // ---- Cell format overrides ----
 static const char* overrides[] = {"OverrideTextStyleId", "OverrideAlignment", "OverrideWidth", "OverrideHeight",
                                   "OverrideGap", "OverrideRotationType", "OverrideMatrixSymbolType", "OverrideUseMatrixForTrueFalse"};
-API bool bee(Obj* o)
+API bool AecScheduleTableCellFormatOverride_HasOverrides_get(Obj* o)
 {
     for (const char* k : overrides)
         if (num(o, k))
@@ -516,30 +516,30 @@ API bool bee(Obj* o)
     return false;
 }
 #define OVERRIDE(g, c, k) GET(g, bool, k) API void c(Obj* o) { setnum(o, k, 0); }
-OVERRIDE(bed, bec, "OverrideTextStyleId")
-OVERRIDE(beb, bea, "OverrideAlignment")
-OVERRIDE(bdz, bdy, "OverrideWidth")
-OVERRIDE(bdx, bdw, "OverrideHeight")
-OVERRIDE(bdv, bdu, "OverrideGap")
-OVERRIDE(bdt, bds, "OverrideRotationType")
-OVERRIDE(bdr, bdq, "OverrideMatrixSymbolType")
-OVERRIDE(bdp, bdo, "OverrideUseMatrixForTrueFalse")
-API void bdm(Obj* o, Obj* format) { setobj(o, "DefaultCellFormat", format); }
+OVERRIDE(AecScheduleTableCellFormatOverride_OverrideTextStyleId_get, AecScheduleTableCellFormatOverride_ClearTextStyleIdOverride, "OverrideTextStyleId")
+OVERRIDE(AecScheduleTableCellFormatOverride_OverrideAlignment_get, AecScheduleTableCellFormatOverride_ClearAlignmentOverride, "OverrideAlignment")
+OVERRIDE(AecScheduleTableCellFormatOverride_OverrideWidth_get, AecScheduleTableCellFormatOverride_ClearWidthOverride, "OverrideWidth")
+OVERRIDE(AecScheduleTableCellFormatOverride_OverrideHeight_get, AecScheduleTableCellFormatOverride_ClearHeightOverride, "OverrideHeight")
+OVERRIDE(AecScheduleTableCellFormatOverride_OverrideGap_get, AecScheduleTableCellFormatOverride_ClearGapOverride, "OverrideGap")
+OVERRIDE(AecScheduleTableCellFormatOverride_OverrideRotationType_get, AecScheduleTableCellFormatOverride_ClearRotationTypeOverride, "OverrideRotationType")
+OVERRIDE(AecScheduleTableCellFormatOverride_OverrideMatrixSymbolType_get, AecScheduleTableCellFormatOverride_ClearMatrixSymbolTypeOverride, "OverrideMatrixSymbolType")
+OVERRIDE(AecScheduleTableCellFormatOverride_OverrideUseMatrixForTrueFalse_get, AecScheduleTableCellFormatOverride_ClearUseMatrixForTrueFalseOverride, "OverrideUseMatrixForTrueFalse")
+API void AecScheduleTableCellFormatOverride_DefaultCellFormat_set(Obj* o, Obj* format) { setobj(o, "DefaultCellFormat", format); }
 
 // ---- Schedule table columns ----
-GET(bek, double, "CellWidth")
-API void bej(Obj* o, double v) { setnum(o, "CellWidth", v); }
-API void bei(Obj* o, double v) { setnum(o, "CellWidth", v); setnum(o, "FixedCellWidth", v); }
-API void beh(Obj* o, Obj* values) { setobj(o, "MatrixValues", values); }
-API void beg(Obj* o) { destroy(o); }
+GET(AecScheduleTableColumn_CellWidth_get, double, "CellWidth")
+API void AecScheduleTableColumn_CellWidth_set(Obj* o, double v) { setnum(o, "CellWidth", v); }
+API void AecScheduleTableColumn_SetFixedCellWidth(Obj* o, double v) { setnum(o, "CellWidth", v); setnum(o, "FixedCellWidth", v); }
+API void AecScheduleTableColumn_MatrixValues_set(Obj* o, Obj* values) { setobj(o, "MatrixValues", values); }
+API void AecScheduleTableColumn_dtor(Obj* o) { destroy(o); }
 
 // ---- Sortings ----
-GET(bfb, int, "SortOrder") SET(bfa, int, "SortOrder")
-GET(bez, bool, "UseGroupHeader") SET(bey, bool, "UseGroupHeader")
-TEXT(bex, "GroupHeader")
-GET(bev, bool, "UseSubTotalHeader") SET(beu, bool, "UseSubTotalHeader")
-TEXT(bet, "SubTotalHeader")
-GET(ber, bool, "FormulaColumn") SET(beq, bool, "FormulaColumn")
+GET(AecScheduleTableSorting_SortOrder_get, int, "SortOrder") SET(AecScheduleTableSorting_SortOrder_set, int, "SortOrder")
+GET(AecScheduleTableSorting_UseGroupHeader_get, bool, "UseGroupHeader") SET(AecScheduleTableSorting_UseGroupHeader_set, bool, "UseGroupHeader")
+TEXT(AecScheduleTableSorting_GroupHeader_get, "GroupHeader")
+GET(AecScheduleTableSorting_UseSubTotalHeader_get, bool, "UseSubTotalHeader") SET(AecScheduleTableSorting_UseSubTotalHeader_set, bool, "UseSubTotalHeader")
+TEXT(AecScheduleTableSorting_SubTotalHeader_get, "SubTotalHeader")
+GET(AecScheduleTableSorting_FormulaColumn_get, bool, "FormulaColumn") SET(AecScheduleTableSorting_FormulaColumn_set, bool, "FormulaColumn")
 
 // ---- Header tree, nodes and iterator ----
 static Obj* root(Obj* tree) { return child(tree, "Root", "AecScheduleTableStyleHeaderTreeNode"); }
@@ -566,34 +566,34 @@ static void walk(Obj* node, List& out)
     for (const Value& v : node->lists["Children"])
         walk(v.obj, out);
 }
-API int bhe(Obj* o) { return depth(root(o)); }
-API void bhc(Obj* o, Obj* node)
+API int AecScheduleTableStyleHeaderTree_MaxLevel_get(Obj* o) { return depth(root(o)); }
+API void AecScheduleTableStyleHeaderTree_DeleteNode(Obj* o, Obj* node)
 {
     if (Obj* parent = parentOf(root(o), node))
         removeAt(parent->lists["Children"], indexOf(parent->lists["Children"], node));
 }
-API Obj* bhb(Obj* o) { return root(o); }
-API void bha(Obj* o, Obj* node, int amount)
+API Obj* AecScheduleTableStyleHeaderTree_Root_get(Obj* o) { return root(o); }
+API void AecScheduleTableStyleHeaderTree_ShiftNode(Obj* o, Obj* node, int amount)
 {
     if (Obj* parent = parentOf(root(o), node))
         shift(parent->lists["Children"], node, amount);
 }
-API void bgz(Obj* o, Obj* node, Obj* originalParent, int originalIndex, Obj* newParent, int newIndex)
+API void AecScheduleTableStyleHeaderTree_MoveNode(Obj* o, Obj* node, Obj* originalParent, int originalIndex, Obj* newParent, int newIndex)
 {
     List& from = originalParent->lists["Children"];
     if (at(from, originalIndex) == node && removeAt(from, originalIndex) == 0)
         insertAt(newParent->lists["Children"], newIndex, node);
 }
-API int bgy(Obj* o, Obj* node, Obj* parent) { return node != parent && parentOf(parent, node) ? 1 : 0; }
-API int bgx(Obj* o, Obj* node) { return node == root(o) || parentOf(root(o), node) ? 1 : 0; }
-API void bgw(Obj* o, Obj* c) { o->lists["Columns"].push_back(item(c)); }
-API void bgv(Obj* o, Obj* c, int i) { insertAt(o->lists["Columns"], i, c); }
-API void bgu(Obj* o) { o->lists["Columns"].clear(); }
-API void bgt(Obj* o, int i) { removeAt(o->lists["Columns"], i); }
-API Obj* bgs(Obj* o, int i) { return at(o->lists["Columns"], i); }
-API int bgr(Obj* o) { return (int)o->lists["Columns"].size(); }
-API int bgq(Obj* o, Obj* c) { return indexOf(o->lists["Columns"], c); }
-API void bgp(Obj* o, Obj* c) { insertAt(o->lists["Columns"], 0, c); }
+API int AecScheduleTableStyleHeaderTree_IsNodeChildOf(Obj* o, Obj* node, Obj* parent) { return node != parent && parentOf(parent, node) ? 1 : 0; }
+API int AecScheduleTableStyleHeaderTree_Contains(Obj* o, Obj* node) { return node == root(o) || parentOf(root(o), node) ? 1 : 0; }
+API void AecScheduleTableStyleHeaderTree_Add(Obj* o, Obj* c) { o->lists["Columns"].push_back(item(c)); }
+API void AecScheduleTableStyleHeaderTree_Insert(Obj* o, Obj* c, int i) { insertAt(o->lists["Columns"], i, c); }
+API void AecScheduleTableStyleHeaderTree_RemoveAll(Obj* o) { o->lists["Columns"].clear(); }
+API void AecScheduleTableStyleHeaderTree_RemoveAt(Obj* o, int i) { removeAt(o->lists["Columns"], i); }
+API Obj* AecScheduleTableStyleHeaderTree_GetAt(Obj* o, int i) { return at(o->lists["Columns"], i); }
+API int AecScheduleTableStyleHeaderTree_GetCount(Obj* o) { return (int)o->lists["Columns"].size(); }
+API int AecScheduleTableStyleHeaderTree_IndexOfColumn(Obj* o, Obj* c) { return indexOf(o->lists["Columns"], c); }
+API void AecScheduleTableStyleHeaderTree_Prepend(Obj* o, Obj* c) { insertAt(o->lists["Columns"], 0, c); }
 // The column that shows this property of this property set definition.
 static int columnIndex(const List& columns, Obj* setDefinition, int propertyId)
 {
@@ -607,7 +607,7 @@ API int AecScheduleTableStyleHeaderTree_IndexOf(Obj* o, Obj* setDefinition, int 
     return columnIndex(o->lists["Columns"], setDefinition, propertyId);
 }
 // The iterator walks its tree depth first, each node once, then gives null.
-API Obj* bhi(Obj* o)
+API Obj* AecScheduleTableStyleHeaderTreeIterator_GetNext(Obj* o)
 {
     List nodes;
     walk(root(obj(o, "Tree")), nodes);
@@ -615,8 +615,8 @@ API Obj* bhi(Obj* o)
     setnum(o, "Position", i + 1);
     return at(nodes, i);
 }
-API void bhh(Obj* o) { setnum(o, "Position", 0); }
-API void bhg(Obj* o)
+API void AecScheduleTableStyleHeaderTreeIterator_Reset(Obj* o) { setnum(o, "Position", 0); }
+API void AecScheduleTableStyleHeaderTreeIterator_Dump(Obj* o)
 {
     List nodes;
     walk(root(obj(o, "Tree")), nodes);
@@ -644,7 +644,7 @@ NODE(setFormatOverride_v)(Obj* o, Obj* f) { return setobj(o, "FormatOverride", f
 API Obj* AecScheduleTableStyleHeaderNode_getAt_v(Obj* o, int i) { return at(o->lists["Children"], i); }
 
 // ---- Header positions ----
-API Obj* adu(Obj* node, void* buffer)
+API Obj* AecScheduleHeaderPositionNode_Position_get(Obj* node, void* buffer)
 {
     Obj* p = new (buffer) Obj(*node);
     p->cls = "AecScheduleTableHeaderPosition";
@@ -674,7 +674,7 @@ API char AecScheduleTableUniqueVariantArray_GetAt(Obj* o, int i, double* n, cons
 
 // ---- Variant matrix: rows of cells, each row with the ids it stands for ----
 static bool cellLess(const Value& a, const Value& b) { return a.kind == 's' || b.kind == 's' ? a.text < b.text : a.num < b.num; }
-API bool bhx(Obj* o, int c1, int c2)
+API bool AecScheduleTableVariantMatrix_SwapColumns(Obj* o, int c1, int c2)
 {
     int columns = (int)num(o, "ColumnCount");
     if (c1 < 0 || c2 < 0 || c1 >= columns || c2 >= columns)
@@ -684,7 +684,7 @@ API bool bhx(Obj* o, int c1, int c2)
     return true;
 }
 // Sorts the rows on every column from the first (all columns) or on the order's Column alone.
-API void bhw(Obj* o, Obj* order)
+API void AecScheduleTableVariantMatrix_SortRows(Obj* o, Obj* order)
 {
     List rows = o->lists["Rows"];
     bool single = order->cls == "AecScheduleTableColumnOrderSingleCol";
@@ -699,7 +699,7 @@ API void bhw(Obj* o, Obj* order)
     o->lists["SortedRows"] = rows;
 }
 // A new matrix of the same rows, that records which columns make its quantity.
-API Obj* bhv(Obj* o, int quantityColumn, int dataColumn, int productColumn, int repeatFirstColumn)
+API Obj* AecScheduleTableVariantMatrix_CreateQuantity(Obj* o, int quantityColumn, int dataColumn, int productColumn, int repeatFirstColumn)
 {
     Obj* m = make("AecScheduleTableVariantMatrix");
     m->lists["Rows"] = o->lists["Rows"];
@@ -715,12 +715,12 @@ static Obj* row(Obj* o, int i, int sorted)
     const List& sortedRows = o->lists["SortedRows"];
     return at(sorted && !sortedRows.empty() ? sortedRows : o->lists["Rows"], i);
 }
-API void bhu(Obj* o, int i, Obj* container, int sorted)
+API void AecScheduleTableVariantMatrix_GetRowDataAt(Obj* o, int i, Obj* container, int sorted)
 {
     if (Obj* r = row(o, i, sorted))
         container->lists["Ids"] = r->lists["Ids"];
 }
-API void bht(Obj* o, int i, Obj* container, int sorted)
+API void AecScheduleTableVariantMatrix_AppendRowDataAt(Obj* o, int i, Obj* container, int sorted)
 {
     if (Obj* r = row(o, i, sorted))
         for (const Value& v : container->lists["Ids"])

@@ -43,7 +43,7 @@ namespace Autodesk.Aec.PropertyData
 				{
 					if (buffer != null)
 					{
-						position = Module1.adu(GetImpObj(), buffer);
+						position = Module1.AecScheduleHeaderPositionNode_Position_get(GetImpObj(), buffer);
 					}
 					else
 					{

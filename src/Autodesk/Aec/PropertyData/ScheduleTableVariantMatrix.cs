@@ -49,14 +49,14 @@ namespace Autodesk.Aec.PropertyData
     {
       // A false result is turned into an out-of-range error naming both indices, since the native
       // call does not say which one failed.
-      if (!Module1.bhx(this.GetImpObj(), column1, column2))
+      if (!Module1.AecScheduleTableVariantMatrix_SwapColumns(this.GetImpObj(), column1, column2))
         throw new ArgumentOutOfRangeException("column1 or column2");
       GC.KeepAlive((object) this);
     }
 
     public unsafe void SortRows(ScheduleTableColumnOrder order)
     {
-      Module1.bhw(this.GetImpObj(), order.GetImpObj());
+      Module1.AecScheduleTableVariantMatrix_SortRows(this.GetImpObj(), order.GetImpObj());
       GC.KeepAlive((object) this);
     }
 
@@ -67,7 +67,7 @@ namespace Autodesk.Aec.PropertyData
       [MarshalAs(UnmanagedType.U1)] bool repeatFirstColumn)
     {
       // The new matrix is wrapped with autoDelete true, so disposing it frees the native result.
-      ScheduleTableVariantMatrix tableVariantMatrix = ScheduleTableVariantMatrix.Create(new IntPtr((void*) Module1.bhv(this.GetImpObj(), desiredQuantityColumn, dataColumn, desiredProductColumn, repeatFirstColumn ? 1 : 0)), true);
+      ScheduleTableVariantMatrix tableVariantMatrix = ScheduleTableVariantMatrix.Create(new IntPtr((void*) Module1.AecScheduleTableVariantMatrix_CreateQuantity(this.GetImpObj(), desiredQuantityColumn, dataColumn, desiredProductColumn, repeatFirstColumn ? 1 : 0)), true);
       GC.KeepAlive((object) this);
       return tableVariantMatrix;
     }
@@ -80,7 +80,7 @@ namespace Autodesk.Aec.PropertyData
       // row's ids and block paths.
       Autodesk.Aec.DatabaseServices.ObjectIdAndBlockReferencePathCollection referencePathCollection = new Autodesk.Aec.DatabaseServices.ObjectIdAndBlockReferencePathCollection();
       void* voidPointer = ((DisposableWrapper) referencePathCollection).UnmanagedObject.ToPointer();
-      Module1.bhu(this.GetImpObj(), row, (AecIdAndBlockRefPathContainer*) voidPointer, sorted ? 1 : 0);
+      Module1.AecScheduleTableVariantMatrix_GetRowDataAt(this.GetImpObj(), row, (AecIdAndBlockRefPathContainer*) voidPointer, sorted ? 1 : 0);
       GC.KeepAlive((object) this);
       return referencePathCollection;
     }
@@ -92,7 +92,7 @@ namespace Autodesk.Aec.PropertyData
       void* voidPointer = ((DisposableWrapper) referencePathCollection).UnmanagedObject.ToPointer();
       // This overload passes 1 for the sorted flag, the same as calling the other overload with
       // sorted set to true.
-      Module1.bhu(this.GetImpObj(), row, (AecIdAndBlockRefPathContainer*) voidPointer, 1);
+      Module1.AecScheduleTableVariantMatrix_GetRowDataAt(this.GetImpObj(), row, (AecIdAndBlockRefPathContainer*) voidPointer, 1);
       GC.KeepAlive((object) this);
       return referencePathCollection;
     }
@@ -106,7 +106,7 @@ namespace Autodesk.Aec.PropertyData
       // The caller's collection is handed over by raw pointer, so it must stay undisposed until
       // the call returns.
       void* voidPointer = ((DisposableWrapper) idAndBlockReferencePathContainer).UnmanagedObject.ToPointer();
-      Module1.bht(impObj, row, (AecIdAndBlockRefPathContainer*) voidPointer, sorted ? 1 : 0);
+      Module1.AecScheduleTableVariantMatrix_AppendRowDataAt(impObj, row, (AecIdAndBlockRefPathContainer*) voidPointer, sorted ? 1 : 0);
       GC.KeepAlive((object) this);
     }
 
@@ -117,7 +117,7 @@ namespace Autodesk.Aec.PropertyData
       AecScheduleTableVariantMatrix* impObj = this.GetImpObj();
       void* voidPointer = ((DisposableWrapper) idAndBlockReferencePathContainer).UnmanagedObject.ToPointer();
       // The sorted flag defaults to 1 here, matching the overload above with sorted set to true.
-      Module1.bht(impObj, row, (AecIdAndBlockRefPathContainer*) voidPointer, 1);
+      Module1.AecScheduleTableVariantMatrix_AppendRowDataAt(impObj, row, (AecIdAndBlockRefPathContainer*) voidPointer, 1);
       GC.KeepAlive((object) this);
     }
   }

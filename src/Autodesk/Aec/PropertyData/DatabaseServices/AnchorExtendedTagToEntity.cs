@@ -40,7 +40,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 // This getter runs its native call without a surrounding unsafe block because the
                 // whole property is declared unsafe.
-                ret_val = Module1.avu(GetImpObj());
+                ret_val = Module1.AecDbAnchorExtendedTagToEnt_ForceHorizontal_get(GetImpObj());
                 GC.KeepAlive(this);
                 return ret_val;
             }
@@ -50,7 +50,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                 // Unlike the property-definition setters, the result here is not passed to
                 // Interop.Check, so a native failure raises no exception.
-                Module1.avv(GetImpObj(), value);
+                Module1.AecDbAnchorExtendedTagToEnt_ForceHorizontal_set(GetImpObj(), value);
                 }
                 GC.KeepAlive(this);
             }
@@ -68,7 +68,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             get
             {
                 bool ret_val;
-                ret_val = Module1.avs(GetImpObj());
+                ret_val = Module1.AecDbAnchorExtendedTagToEnt_AllowIndependentUpdate_get(GetImpObj());
                 GC.KeepAlive(this);
                 return ret_val;
             }
@@ -77,7 +77,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             {
                 {
                 // No Interop.Check here, so failures are not surfaced to the caller.
-                Module1.avt(GetImpObj(), value);
+                Module1.AecDbAnchorExtendedTagToEnt_AllowIndependentUpdate_set(GetImpObj(), value);
                 }
                 GC.KeepAlive(this);
             }

@@ -42,7 +42,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				// The int cast of the native value can come out negative if that value is above
 				// int.MaxValue.
-				int result = (int)Module1.aol(GetImpObj());
+				int result = (int)Module1.AecDisplayThemeScheduleDataRule_PropertyDefinitionId_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -57,7 +57,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			// The uint cast changes negative ids into large unsigned values, and Check throws if
 			// the native call fails.
-			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.aok(GetImpObj(), (uint)id, isUpdate));
+			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDisplayThemeScheduleDataRule_SetPropertyDefinitionId(GetImpObj(), (uint)id, isUpdate));
 			GC.KeepAlive(this);
 		}
 	}

@@ -46,7 +46,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 unsafe
                 {
                 // The native value is cast to CaseType without a range check.
-                ret_val = (CaseType)Module1.axw(GetImpObj());
+                ret_val = (CaseType)Module1.AecDbScheduleDataFormat_Case_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -59,7 +59,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     {
                     // The managed enum is cast to the native CaseType, so both enums must keep the
                     // same numbering.
-                    Interop.Check(Module1.axv(GetImpObj(), (AecDbScheduleDataFormat.CaseType)value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_Case_set(GetImpObj(), (AecDbScheduleDataFormat.CaseType)value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -81,7 +81,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 unsafe
                 {
                 // The native value is cast to UnitsType without validation.
-                ret_val = (UnitsType)Module1.axu(GetImpObj());
+                ret_val = (UnitsType)Module1.AecDbScheduleDataFormat_Units_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -93,7 +93,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // The managed and native UnitsType numbering must match for this cast.
-                    Interop.Check(Module1.axt(GetImpObj(), (AecDbScheduleDataFormat.UnitsType)value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_Units_set(GetImpObj(), (AecDbScheduleDataFormat.UnitsType)value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -114,7 +114,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 short ret_val;
                 unsafe
                 {
-                    ret_val = Module1.axs(GetImpObj());
+                    ret_val = Module1.AecDbScheduleDataFormat_Precision_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -127,7 +127,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     {
                     // Any short is sent through. Range checking is left to the native setter,
                     // whose failure Interop.Check raises as an exception.
-                    Interop.Check(Module1.axr(GetImpObj(), value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_Precision_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -148,7 +148,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 SeparatorType ret_val;
                 unsafe
                 {
-                ret_val = (SeparatorType)Module1.axq(GetImpObj());
+                ret_val = (SeparatorType)Module1.AecDbScheduleDataFormat_Separator_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -160,7 +160,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // Relies on the managed SeparatorType matching the native numbering.
-                    Interop.Check(Module1.axp(GetImpObj(), (AecDbScheduleDataFormat.SeparatorType)value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_Separator_set(GetImpObj(), (AecDbScheduleDataFormat.SeparatorType)value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -181,7 +181,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 FractionType ret_val;
                 unsafe
                 {
-                ret_val = (FractionType)Module1.axo(GetImpObj());
+                ret_val = (FractionType)Module1.AecDbScheduleDataFormat_Fraction_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -193,7 +193,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // Relies on the managed FractionType matching the native numbering.
-                    Interop.Check(Module1.axn(GetImpObj(), (AecDbScheduleDataFormat.FractionType)value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_Fraction_set(GetImpObj(), (AecDbScheduleDataFormat.FractionType)value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -214,7 +214,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 unsafe
                 {
-                    ret_val = Module1.axm(GetImpObj());
+                    ret_val = Module1.AecDbScheduleDataFormat_LeadingZeros_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -225,7 +225,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                     unsafe
                     {
-                    Interop.Check(Module1.axl(GetImpObj(), value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_LeadingZeros_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -246,7 +246,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 unsafe
                 {
-                    ret_val = Module1.axk(GetImpObj());
+                    ret_val = Module1.AecDbScheduleDataFormat_TrailingZeros_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -257,7 +257,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                     unsafe
                     {
-                    Interop.Check(Module1.axj(GetImpObj(), value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_TrailingZeros_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -278,7 +278,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 unsafe
                 {
-                    ret_val = Module1.axi(GetImpObj());
+                    ret_val = Module1.AecDbScheduleDataFormat_ZeroFeet_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -289,7 +289,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                     unsafe
                     {
-                    Interop.Check(Module1.axh(GetImpObj(), value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_ZeroFeet_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -310,7 +310,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 unsafe
                 {
-                    ret_val = Module1.axg(GetImpObj());
+                    ret_val = Module1.AecDbScheduleDataFormat_ZeroInches_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -321,7 +321,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                     unsafe
                     {
-                    Interop.Check(Module1.axf(GetImpObj(), value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_ZeroInches_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -342,7 +342,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 double ret_val;
                 unsafe
                 {
-                    ret_val = Module1.axe(GetImpObj());
+                    ret_val = Module1.AecDbScheduleDataFormat_RoundOff_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -355,7 +355,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     {
                     // Sent to native code unchecked. A rejected value throws through
                     // Interop.Check.
-                    Interop.Check(Module1.axd(GetImpObj(), value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_RoundOff_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -376,7 +376,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 short ret_val;
                 unsafe
                 {
-                    ret_val = Module1.axc(GetImpObj());
+                    ret_val = Module1.AecDbScheduleDataFormat_ZeroPadding_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -388,7 +388,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // Any short is passed through. The native side decides what is valid.
-                    Interop.Check(Module1.axb(GetImpObj(), value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_ZeroPadding_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -410,7 +410,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 unsafe
                 {
                 // Shares the SeparatorType enum with Separator but reads a separate native field.
-                ret_val = (SeparatorType)Module1.awp(GetImpObj());
+                ret_val = (SeparatorType)Module1.AecDbScheduleDataFormat_SeparatorComma_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -422,7 +422,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // Cast to the native SeparatorType. The numbering must match the managed enum.
-                    Interop.Check(Module1.awo(GetImpObj(), (AecDbScheduleDataFormat.SeparatorType)value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_SeparatorComma_set(GetImpObj(), (AecDbScheduleDataFormat.SeparatorType)value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -443,7 +443,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 RoundingType ret_val;
                 unsafe
                 {
-                ret_val = (RoundingType)Module1.awn(GetImpObj());
+                ret_val = (RoundingType)Module1.AecDbScheduleDataFormat_RoundingMode_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -455,7 +455,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // Relies on the managed RoundingType matching the native numbering.
-                    Interop.Check(Module1.awm(GetImpObj(), (AecDbScheduleDataFormat.RoundingType)value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_RoundingMode_set(GetImpObj(), (AecDbScheduleDataFormat.RoundingType)value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -476,7 +476,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 double ret_val;
                 unsafe
                 {
-                    ret_val = Module1.awl(GetImpObj());
+                    ret_val = Module1.AecDbScheduleDataFormat_Scale_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -489,7 +489,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     {
                     // Sent to native code unchecked. Interop.Check throws if the scale is
                     // rejected.
-                    Interop.Check(Module1.awk(GetImpObj(), value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_Scale_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -514,7 +514,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                     unsafe
                     {
-                    Interop.Check(Module1.awh(GetImpObj(), null != (value) ? (AecUnitType *)((Autodesk.AutoCAD.Runtime.DisposableWrapper)(value)).UnmanagedObject.ToPointer() : (AecUnitType *)null));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_UnitType_set(GetImpObj(), null != (value) ? (AecUnitType *)((Autodesk.AutoCAD.Runtime.DisposableWrapper)(value)).UnmanagedObject.ToPointer() : (AecUnitType *)null));
                     }
                 }
                 GC.KeepAlive(this);
@@ -536,7 +536,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 unsafe
                 {
                     // The native value is cast to BuiltInType without a range check.
-                    ret_val = (BuiltInType)Module1.awg(GetImpObj());
+                    ret_val = (BuiltInType)Module1.AecDbScheduleDataFormat_BuiltinType_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -549,7 +549,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     {
                     // Cast to the native AecUnit.BuiltinTypes, so the managed BuiltInType
                     // numbering must match it.
-                    Interop.Check(Module1.awf(GetImpObj(), (AecUnit.BuiltinTypes)value));
+                    Interop.Check(Module1.AecDbScheduleDataFormat_BuiltinType_set(GetImpObj(), (AecUnit.BuiltinTypes)value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -570,7 +570,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             {
                 // The rounding is done entirely in native code, using whatever RoundOff and
                 // RoundingMode settings are stored on this format.
-                ret_val = Module1.awe(GetImpObj(), value);
+                ret_val = Module1.AecDbScheduleDataFormat_DoRoundOff(GetImpObj(), value);
             }
             GC.KeepAlive(this);
             return ret_val;

@@ -42,7 +42,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				int result = (int)Module1.aou(GetImpObj());
+				int result = (int)Module1.AecPropertyDef_Id_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -50,7 +50,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				// Negative ids are reinterpreted by the uint cast; for example -1 becomes
 				// 4294967295.
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.are(GetImpObj(), (uint)value));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecPropertyDef_Id_set(GetImpObj(), (uint)value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -63,7 +63,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				AecPropertyDef.DataType result = Module1.ard(GetImpObj());
+				AecPropertyDef.DataType result = Module1.AecPropertyDef_DataType_get(GetImpObj());
 				GC.KeepAlive(this);
 				return (DataType)result;
 			}
@@ -71,7 +71,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				// The managed enum is cast straight to the native one, so the two enums must keep
 				// the same numeric values.
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.arc(GetImpObj(), (AecPropertyDef.DataType)value));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecPropertyDef_DataType_set(GetImpObj(), (AecPropertyDef.DataType)value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -81,7 +81,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		/// </summary>
 		public unsafe void ClearAutomaticData()
 		{
-			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.arb(GetImpObj()));
+			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecPropertyDef_ClearAutomaticData(GetImpObj()));
 			GC.KeepAlive(this);
 		}
 
@@ -93,13 +93,13 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.aqf(GetImpObj());
+				bool result = Module1.AecPropertyDef_Automatic_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.aqr(GetImpObj(), value));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecPropertyDef_Automatic_set(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -112,13 +112,13 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.aqe(GetImpObj());
+				bool result = Module1.AecPropertyDef_DefaultIsUnspecified_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.aqd(GetImpObj(), value));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecPropertyDef_DefaultIsUnspecified_set(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -131,13 +131,13 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.aqc(GetImpObj());
+				bool result = Module1.AecPropertyDef_IsLocked_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.aqb(GetImpObj(), value));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecPropertyDef_IsLocked_set(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -158,7 +158,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 AecUnitType* unitType = null;
                 if (value != null)
                     unitType = (AecUnitType*)((DisposableWrapper)value).UnmanagedObject.ToPointer();
-                Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.apt(GetImpObj(), unitType));
+                Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecPropertyDef_UnitType_set(GetImpObj(), unitType));
                 GC.KeepAlive(this);
             }
 		}
@@ -171,7 +171,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.apy(GetImpObj());
+				bool result = Module1.AecPropertyDef_ContainsFields_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -183,7 +183,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		public unsafe void ClearFieldData()
 		{
 			// Any status the native call returns is ignored.
-			Module1.apx(GetImpObj());
+			Module1.AecPropertyDef_ClearFieldData(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -195,13 +195,13 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.aps(GetImpObj());
+				bool result = Module1.AecPropertyDef_IsReadOnly_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.apr(GetImpObj(), value));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecPropertyDef_IsReadOnly_set(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -214,14 +214,14 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.apq(GetImpObj());
+				bool result = Module1.AecPropertyDef_IsVisible_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
 				// No status is checked for this setter, unlike most setters in this class.
-				Module1.app(GetImpObj(), value);
+				Module1.AecPropertyDef_IsVisible_set(GetImpObj(), value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -235,7 +235,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				// DisplayOrder is read-only here and has no setter in this class.
-				int result = (int)Module1.apo(GetImpObj());
+				int result = (int)Module1.AecPropertyDef_DisplayOrder_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}

@@ -52,7 +52,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                     // The native id is cast to uint. A negative native value would wrap to a large
                     // unsigned number.
-                    ret_val = (uint)Module1.arq(GetImpObj());
+                    ret_val = (uint)Module1.AecPropertyDefAnchor_PropertyDefinitionId_get(GetImpObj());
                 }
                 // Keeps the wrapper reachable until the native call has returned, so a finalizer
                 // cannot free the native object mid-call.
@@ -67,7 +67,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     {
                     // Interop.Check turns a failing native status into a managed exception, so a
                     // rejected id throws instead of being silently ignored.
-                    Interop.Check(Module1.arp(GetImpObj(), value));
+                    Interop.Check(Module1.AecPropertyDefAnchor_PropertyDefinitionId_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -88,7 +88,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 unsafe
                 {
-                    ret_val = Module1.aro(GetImpObj());
+                    ret_val = Module1.AecPropertyDefAnchor_UsePropertyDefinitionNamesForDescription_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -101,7 +101,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     {
                     // Interop.Check makes a failed native set throw rather than leave the flag
                     // unchanged without notice.
-                    Interop.Check(Module1.arn(GetImpObj(), value));
+                    Interop.Check(Module1.AecPropertyDefAnchor_UsePropertyDefinitionNamesForDescription_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -126,7 +126,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                     // Read-only. There is no setter because validity is determined by the native
                     // object.
-                    ret_val = Module1.arm(GetImpObj());
+                    ret_val = Module1.AecPropertyDefAnchor_Valid_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;

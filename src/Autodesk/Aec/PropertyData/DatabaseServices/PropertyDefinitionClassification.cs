@@ -50,7 +50,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 unsafe
                 {
                     // The native id is cast to uint, so a negative native value would wrap.
-                    ret_val = (uint)Module1.ary(GetImpObj());
+                    ret_val = (uint)Module1.AecPropertyDefClassification_PropertyDefinitionId_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -63,7 +63,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     {
                     // Interop.Check raises a managed exception when the native set reports
                     // failure.
-                    Interop.Check(Module1.arx(GetImpObj(), value));
+                    Interop.Check(Module1.AecPropertyDefClassification_PropertyDefinitionId_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -84,7 +84,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 unsafe
                 {
-                    ret_val = Module1.arw(GetImpObj());
+                    ret_val = Module1.AecPropertyDefClassification_UseClassificationNamesForDescription_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -96,7 +96,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // A failing native status becomes an exception, not a silent no-op.
-                    Interop.Check(Module1.arv(GetImpObj(), value));
+                    Interop.Check(Module1.AecPropertyDefClassification_UseClassificationNamesForDescription_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -120,7 +120,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 unsafe
                 {
                     // Validity is reported by the native object only. It cannot be set from here.
-                    ret_val = Module1.aru(GetImpObj());
+                    ret_val = Module1.AecPropertyDefClassification_Valid_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;

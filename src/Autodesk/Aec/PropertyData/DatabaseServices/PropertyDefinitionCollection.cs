@@ -77,12 +77,12 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			// Check throws before ownership changes, so a failed add leaves the caller's wrapper
 			// still set to auto-delete.
-			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.aum(m_pInstance.GetImpObj(), value.GetImpObj()));
+			Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySetDef_Add(m_pInstance.GetImpObj(), value.GetImpObj()));
 			// After a successful add, the set definition owns the native definition; auto-delete
 			// is turned off so the wrapper does not free it.
 			Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(value, false);
 			// Returns the count after adding, not the index of the new item.
-			int result = Module1.aox(m_pInstance.GetImpObj());
+			int result = Module1.AecDbPropertySetDef_Count_get(m_pInstance.GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -110,9 +110,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		public unsafe void Insert(int index, PropertyDefinition value)
 		{
 			// An index equal to the count is accepted here, which appends to the end.
-			if (index >= 0 && index <= Module1.aox(m_pInstance.GetImpObj()))
+			if (index >= 0 && index <= Module1.AecDbPropertySetDef_Count_get(m_pInstance.GetImpObj()))
 			{
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.aup(m_pInstance.GetImpObj(), index, value.GetImpObj()));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySetDef_Insert(m_pInstance.GetImpObj(), index, value.GetImpObj()));
 				// Ownership moves to the set definition only after the native insert has
 				// succeeded.
 				Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(value, false);
@@ -162,9 +162,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				if (index >= 0 && index < Module1.aox(m_pInstance.GetImpObj()))
+				if (index >= 0 && index < Module1.AecDbPropertySetDef_Count_get(m_pInstance.GetImpObj()))
 				{
-					AecPropertyDef* pInstanceData = Module1.aow(m_pInstance.GetImpObj(), index);
+					AecPropertyDef* pInstanceData = Module1.AecDbPropertySetDef_GetAt(m_pInstance.GetImpObj(), index);
 					if (pInstanceData != null)
 					{
 						// return the .NET version if it exists
@@ -182,13 +182,13 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			}
 			set
 			{
-				if (index >= 0 && index < Module1.aox(m_pInstance.GetImpObj()))
+				if (index >= 0 && index < Module1.AecDbPropertySetDef_Count_get(m_pInstance.GetImpObj()))
 				{
 					// The setter inserts the new definition at an existing index, then removes the
 					// old one, which the insert moved to the next index.
-					Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.aup(m_pInstance.GetImpObj(), index, value.GetImpObj()));
+					Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySetDef_Insert(m_pInstance.GetImpObj(), index, value.GetImpObj()));
 					Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(value, false);
-					Module1.auo(m_pInstance.GetImpObj(), index + 1);
+					Module1.AecDbPropertySetDef_RemoveAt(m_pInstance.GetImpObj(), index + 1);
 					GC.KeepAlive(this);
 					return;
 				}
@@ -241,10 +241,10 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		/// <param name="index">The zero-based index of the property definition object to remove from the collection.</param>
 		public unsafe void RemoveAt(int index)
 		{
-			if (index >= 0 && index < Module1.aox(m_pInstance.GetImpObj()))
+			if (index >= 0 && index < Module1.AecDbPropertySetDef_Count_get(m_pInstance.GetImpObj()))
 			{
 				// Any status the native call returns is ignored.
-				Module1.auo(m_pInstance.GetImpObj(), index);
+				Module1.AecDbPropertySetDef_RemoveAt(m_pInstance.GetImpObj(), index);
 				GC.KeepAlive(this);
 				return;
 			}
@@ -256,7 +256,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		/// </summary>
 		public unsafe void Clear()
 		{
-			Module1.aun(m_pInstance.GetImpObj());
+			Module1.AecDbPropertySetDef_Clear(m_pInstance.GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -270,7 +270,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				// Read from the native object every time, so the value reflects adds and removes
 				// done elsewhere.
-				int result = Module1.aox(m_pInstance.GetImpObj());
+				int result = Module1.AecDbPropertySetDef_Count_get(m_pInstance.GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}

@@ -117,7 +117,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 unsafe
                 {
-                    ret_val = Module1.asj(GetImpObj());
+                    ret_val = Module1.AecPropertyDefFormula_UseFormulaForDescription_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -129,7 +129,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // Interop.Check throws when the native set fails.
-                    Interop.Check(Module1.asi(GetImpObj(), value));
+                    Interop.Check(Module1.AecPropertyDefFormula_UseFormulaForDescription_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -154,7 +154,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                     // Read-only. This comes from the native definition and does not change when
                     // EnableQuantity is set.
-                    ret_val = Module1.asg(GetImpObj());
+                    ret_val = Module1.AecPropertyDefFormula_HasQuantity_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;

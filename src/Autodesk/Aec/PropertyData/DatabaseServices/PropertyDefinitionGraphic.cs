@@ -46,7 +46,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                 // The native enum value is cast straight to GraphicType, with no range check. A
                 // value the managed enum does not name still comes through as a number.
-                ret_val = (GraphicType)Module1.ato(GetImpObj());
+                ret_val = (GraphicType)Module1.AecPropertyDefGraphic_GraphicType_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -59,7 +59,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     {
                     // Cast to the native enum without validation. Rejection is left to the native
                     // setter, which Interop.Check turns into an exception.
-                    Interop.Check(Module1.atn(GetImpObj(), (AecPropertyDefGraphic.GraphicType)value));
+                    Interop.Check(Module1.AecPropertyDefGraphic_GraphicType_set(GetImpObj(), (AecPropertyDefGraphic.GraphicType)value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -82,7 +82,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                     // The native character buffer is copied into a new managed string, so the
                     // result stays valid after the native object changes or goes away.
-                    ret_val = new string(Module1.atg(GetImpObj()));
+                    ret_val = new string(Module1.AecPropertyDefGraphic_LayerKey_get(GetImpObj()));
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -105,7 +105,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                     // Passed through as stored natively. No unit conversion or normalisation
                     // happens here.
-                    ret_val = Module1.ate(GetImpObj());
+                    ret_val = Module1.AecPropertyDefGraphic_Rotation_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -117,7 +117,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // Interop.Check throws if the native object rejects the angle.
-                    Interop.Check(Module1.atd(GetImpObj(), value));
+                    Interop.Check(Module1.AecPropertyDefGraphic_Rotation_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -138,7 +138,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 unsafe
                 {
-                    ret_val = Module1.atc(GetImpObj());
+                    ret_val = Module1.AecPropertyDefGraphic_UsePropertyDefinitionNamesForDescription_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -150,7 +150,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // A failing native status becomes an exception.
-                    Interop.Check(Module1.atb(GetImpObj(), value));
+                    Interop.Check(Module1.AecPropertyDefGraphic_UsePropertyDefinitionNamesForDescription_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);

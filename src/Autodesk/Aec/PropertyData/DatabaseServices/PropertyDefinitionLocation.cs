@@ -46,7 +46,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                    // Wraps the native class pointer with autoDelete false, so disposing the
                    // returned RXClass never frees the native class object.
-                   ret_val = (RXClass)(Autodesk.AutoCAD.Runtime.RXObject.Create(new IntPtr(Module1.atz(GetImpObj())), false));
+                   ret_val = (RXClass)(Autodesk.AutoCAD.Runtime.RXObject.Create(new IntPtr(Module1.AecPropertyDefLocation_AppliesTo_get(GetImpObj())), false));
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -60,7 +60,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     // Null maps to a null native pointer, which lets callers clear the target
                     // class. Any other value is passed as its unmanaged pointer, so it must wrap a
                     // live native class.
-                    Interop.Check(Module1.aty(GetImpObj(), null != (value) ? (AcRxClass *)((Autodesk.AutoCAD.Runtime.DisposableWrapper)(value)).UnmanagedObject.ToPointer() : (AcRxClass *)null));
+                    Interop.Check(Module1.AecPropertyDefLocation_AppliesTo_set(GetImpObj(), null != (value) ? (AcRxClass *)((Autodesk.AutoCAD.Runtime.DisposableWrapper)(value)).UnmanagedObject.ToPointer() : (AcRxClass *)null));
                     }
                 }
                 GC.KeepAlive(this);
@@ -82,7 +82,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 unsafe
                 {
                     // The native id is cast to uint, so a negative native value would wrap.
-                    ret_val = (uint)Module1.atv(GetImpObj());
+                    ret_val = (uint)Module1.AecPropertyDefLocation_PropertyDefinitionId_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -94,7 +94,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // Interop.Check throws when the native set fails.
-                    Interop.Check(Module1.atu(GetImpObj(), value));
+                    Interop.Check(Module1.AecPropertyDefLocation_PropertyDefinitionId_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -115,7 +115,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 unsafe
                 {
-                    ret_val = Module1.att(GetImpObj());
+                    ret_val = Module1.AecPropertyDefLocation_UsePropertyDefinitionNamesForDescription_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -127,7 +127,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // A failing native status becomes an exception.
-                    Interop.Check(Module1.ats(GetImpObj(), value));
+                    Interop.Check(Module1.AecPropertyDefLocation_UsePropertyDefinitionNamesForDescription_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -151,7 +151,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 unsafe
                 {
                     // Validity is decided natively and has no setter.
-                    ret_val = Module1.atr(GetImpObj());
+                    ret_val = Module1.AecPropertyDefLocation_Valid_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;

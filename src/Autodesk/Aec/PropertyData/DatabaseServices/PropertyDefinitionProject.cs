@@ -46,7 +46,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 {
                 // The native integer is cast to ProjectDataType without checking that the enum
                 // defines it.
-                ret_val = (ProjectDataType)Module1.auj(GetImpObj());
+                ret_val = (ProjectDataType)Module1.AecPropertyDefProject_ProjectDataType_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -59,7 +59,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     {
                     // Sent to native code as a plain int, so the managed enum values must match
                     // the native numbering.
-                    Interop.Check(Module1.aui(GetImpObj(), (int)value));
+                    Interop.Check(Module1.AecPropertyDefProject_ProjectDataType_set(GetImpObj(), (int)value));
                     }
                 }
                 GC.KeepAlive(this);
@@ -80,7 +80,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 bool ret_val;
                 unsafe
                 {
-                    ret_val = Module1.aud(GetImpObj());
+                    ret_val = Module1.AecPropertyDefProject_UseProjectInfoForDescription_get(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return ret_val;
@@ -92,7 +92,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                     unsafe
                     {
                     // Interop.Check throws if the native set fails.
-                    Interop.Check(Module1.auc(GetImpObj(), value));
+                    Interop.Check(Module1.AecPropertyDefProject_UseProjectInfoForDescription_set(GetImpObj(), value));
                     }
                 }
                 GC.KeepAlive(this);

@@ -50,7 +50,7 @@ public sealed class PropertySet : DictionaryRecord
 
         // Property ids are reinterpreted as unsigned, so a negative id becomes a very large
         // unsigned value.
-        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.anf(impObj, (uint)propertyId, data, unitType2));
+        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_SetAt(impObj, (uint)propertyId, data, unitType2));
         // Keeps this wrapper alive until the native call has returned.
         GC.KeepAlive(this);
     }
@@ -58,21 +58,21 @@ public sealed class PropertySet : DictionaryRecord
     public unsafe void SetAt(int propertyId, double data)
     {
         AecDbPropertySet* impObj = GetImpObj();
-        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.anf(impObj, (uint)propertyId, data));
+        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_SetAt(impObj, (uint)propertyId, data));
         GC.KeepAlive(this);
     }
 
     public unsafe void SetAt(int propertyId, int data)
     {
         AecDbPropertySet* impObj = GetImpObj();
-        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.anf(impObj, (uint)propertyId, data));
+        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_SetAt(impObj, (uint)propertyId, data));
         GC.KeepAlive(this);
     }
 
     public unsafe void SetAt(int propertyId, [MarshalAs(UnmanagedType.U1)] bool data)
     {
         AecDbPropertySet* impObj = GetImpObj();
-        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.anf(impObj, (uint)propertyId, data));
+        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_SetAt(impObj, (uint)propertyId, data));
         GC.KeepAlive(this);
     }
 
@@ -96,19 +96,19 @@ public sealed class PropertySet : DictionaryRecord
         }
 
         AecDbPropertySetDef* impObj2 = propertySetDefinition.GetImpObj();
-        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.amy(impObj, impObj2, ptr));
+        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_Synchronize(impObj, impObj2, ptr));
         GC.KeepAlive(this);
     }
 
     public unsafe void UpdateAutoIncrementProperties()
     {
-        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.amt(GetImpObj()));
+        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_UpdateAutoIncrementProperties(GetImpObj()));
         GC.KeepAlive(this);
     }
 
     public unsafe void UpdateReferencingAttributes()
     {
-        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.ams(GetImpObj()));
+        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_UpdateReferencingAttributes(GetImpObj()));
         GC.KeepAlive(this);
     }
 

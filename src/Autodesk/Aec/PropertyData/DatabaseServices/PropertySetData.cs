@@ -43,7 +43,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				int result = (int)Module1.apl(GetImpObj());
+				int result = (int)Module1.AecProperty_Id_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -51,7 +51,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				// The value goes through a uint cast, so negative ids reach the native side as
 				// large unsigned values.
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.apk(GetImpObj(), (uint)value));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecProperty_Id_set(GetImpObj(), (uint)value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -64,7 +64,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				AecPropertyDef.DataType result = Module1.apj(GetImpObj());
+				AecPropertyDef.DataType result = Module1.AecProperty_DataType_get(GetImpObj());
 				GC.KeepAlive(this);
 				return (DataType)result;
 			}
@@ -72,7 +72,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				// The managed enum is cast straight to the native one, so the two enums must keep
 				// the same numeric values.
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.api(GetImpObj(), (AecPropertyDef.DataType)value));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecProperty_DataType_set(GetImpObj(), (AecPropertyDef.DataType)value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -85,13 +85,13 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.aph(GetImpObj());
+				bool result = Module1.AecProperty_IsUnspecified_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.apg(GetImpObj(), value));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecProperty_IsUnspecified_set(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -104,7 +104,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.apf(GetImpObj());
+				bool result = Module1.AecProperty_ContainsFields_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -116,7 +116,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		public unsafe void ClearFieldData()
 		{
 			// Any status the native call returns is ignored.
-			Module1.ape(GetImpObj());
+			Module1.AecProperty_ClearFieldData(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -132,7 +132,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 				// Each read creates a new UnitType that the native call fills in, so changes to
 				// the returned object do not flow back.
 				UnitType result = new UnitType();
-                Module1.apb(GetImpObj(), (AecUnitType*)((DisposableWrapper)result).UnmanagedObject.ToPointer());
+                Module1.AecProperty_UnitType_get(GetImpObj(), (AecUnitType*)((DisposableWrapper)result).UnmanagedObject.ToPointer());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -142,7 +142,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
                 AecUnitType* unitType = null;
                 if (value != null)
                     unitType = (AecUnitType*)((DisposableWrapper)value).UnmanagedObject.ToPointer();
-                Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.apa(GetImpObj(), unitType));
+                Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecProperty_UnitType_set(GetImpObj(), unitType));
 				GC.KeepAlive(this);
 			}
 		}

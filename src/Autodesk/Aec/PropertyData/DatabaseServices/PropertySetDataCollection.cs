@@ -233,7 +233,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 				{
 					// The native call can give a null pointer for an index inside the range, and
 					// the getter then returns null instead of throwing.
-					AecProperty* pInstanceData = Module1.aoy(m_pInstance.GetImpObj(), index);
+					AecProperty* pInstanceData = Module1.AecDbPropertySet_GetAt(m_pInstance.GetImpObj(), index);
 					if (pInstanceData != null)
 					{
 						// return the .NET version if it exists

@@ -47,7 +47,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.anz(GetImpObj());
+				bool result = Module1.AecDbPropertySetDef_AppliesToAll_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -55,7 +55,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				// A failing native status is turned into an exception by Check, so an assignment
 				// that is refused never fails silently.
-				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.any(GetImpObj(), value));
+				Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySetDef_AppliesToAll_set(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -72,7 +72,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 				AecClassificationArray * pObject;
 				// The returned wrapper is created with auto-delete off, so disposing it does not
 				// free the native array.
-				pObject = Module1.anx(GetImpObj());
+				pObject = Module1.AecDbPropertySetDef_ClassificationFilter_get(GetImpObj());
 				IntPtr retValue = (IntPtr)pObject;
 				Autodesk.Aec.DatabaseServices.ClassificationCollection result = (Autodesk.Aec.DatabaseServices.ClassificationCollection)RXObject.Create(retValue, false);
 				GC.KeepAlive(this);
@@ -88,14 +88,14 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.anw(GetImpObj());
+				bool result = Module1.AecDbPropertySetDef_IsVisible_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
 				// No status is checked for this setter, so a refused change gives no exception.
-				Module1.anv(GetImpObj(), value);
+				Module1.AecDbPropertySetDef_IsVisible_set(GetImpObj(), value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -108,14 +108,14 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.anu(GetImpObj());
+				bool result = Module1.AecDbPropertySetDef_IsWriteable_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
 				// No status is checked for this setter either, unlike AppliesToAll.
-				Module1.ant(GetImpObj(), value);
+				Module1.AecDbPropertySetDef_IsWriteable_set(GetImpObj(), value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -128,7 +128,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				bool result = Module1.ans(GetImpObj());
+				bool result = Module1.AecDbPropertySetDef_IsStyleBased_get(GetImpObj());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -143,7 +143,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		public unsafe bool IsEquivalent(PropertySetDefinition otherDef)
 		{
 			// otherDef must not be null, because its GetImpObj is called directly.
-			bool result = Module1.anr(GetImpObj(), otherDef.GetImpObj());
+			bool result = Module1.AecDbPropertySetDef_IsEquivalent(GetImpObj(), otherDef.GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}

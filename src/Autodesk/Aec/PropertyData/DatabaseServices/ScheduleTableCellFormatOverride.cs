@@ -34,7 +34,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				int imp;
 				// This reports whether any override is set, not one particular override.
-				if (!Module1.bee(GetImpObj()))
+				if (!Module1.AecScheduleTableCellFormatOverride_HasOverrides_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -54,7 +54,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				int imp;
-				if (!Module1.bed(GetImpObj()))
+				if (!Module1.AecScheduleTableCellFormatOverride_OverrideTextStyleId_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -70,7 +70,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		public unsafe void ClearTextStyleIdOverride()
 		{
 			// Removes the override, so the text style comes from the default cell format again.
-			Module1.bec(GetImpObj());
+			Module1.AecScheduleTableCellFormatOverride_ClearTextStyleIdOverride(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -81,7 +81,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				int imp;
-				if (!Module1.beb(GetImpObj()))
+				if (!Module1.AecScheduleTableCellFormatOverride_OverrideAlignment_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -96,7 +96,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		public unsafe void ClearAlignmentOverride()
 		{
-			Module1.bea(GetImpObj());
+			Module1.AecScheduleTableCellFormatOverride_ClearAlignmentOverride(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -107,7 +107,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				int imp;
-				if (!Module1.bdz(GetImpObj()))
+				if (!Module1.AecScheduleTableCellFormatOverride_OverrideWidth_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -122,7 +122,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		public unsafe void ClearWidthOverride()
 		{
-			Module1.bdy(GetImpObj());
+			Module1.AecScheduleTableCellFormatOverride_ClearWidthOverride(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -133,7 +133,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				int imp;
-				if (!Module1.bdx(GetImpObj()))
+				if (!Module1.AecScheduleTableCellFormatOverride_OverrideHeight_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -148,7 +148,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		public unsafe void ClearHeightOverride()
 		{
-			Module1.bdw(GetImpObj());
+			Module1.AecScheduleTableCellFormatOverride_ClearHeightOverride(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -159,7 +159,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				int imp;
-				if (!Module1.bdv(GetImpObj()))
+				if (!Module1.AecScheduleTableCellFormatOverride_OverrideGap_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -174,7 +174,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		public unsafe void ClearGapOverride()
 		{
-			Module1.bdu(GetImpObj());
+			Module1.AecScheduleTableCellFormatOverride_ClearGapOverride(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -185,7 +185,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				int imp;
-				if (!Module1.bdt(GetImpObj()))
+				if (!Module1.AecScheduleTableCellFormatOverride_OverrideRotationType_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -200,7 +200,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		public unsafe void ClearRotationTypeOverride()
 		{
-			Module1.bds(GetImpObj());
+			Module1.AecScheduleTableCellFormatOverride_ClearRotationTypeOverride(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -211,7 +211,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				int imp;
-				if (!Module1.bdr(GetImpObj()))
+				if (!Module1.AecScheduleTableCellFormatOverride_OverrideMatrixSymbolType_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -226,7 +226,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		public unsafe void ClearMatrixSymbolTypeOverride()
 		{
-			Module1.bdq(GetImpObj());
+			Module1.AecScheduleTableCellFormatOverride_ClearMatrixSymbolTypeOverride(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -237,7 +237,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				int imp;
-				if (!Module1.bdp(GetImpObj()))
+				if (!Module1.AecScheduleTableCellFormatOverride_OverrideUseMatrixForTrueFalse_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -252,7 +252,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		public unsafe void ClearUseMatrixForTrueFalseOverride()
 		{
-			Module1.bdo(GetImpObj());
+			Module1.AecScheduleTableCellFormatOverride_ClearUseMatrixForTrueFalseOverride(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -266,7 +266,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 				Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
 				AecScheduleTableCellFormatOverride* pImpObj = GetImpObj();
 				AecScheduleTableCellFormat* pFormat = value.GetImpObj();
-				Module1.bdm(pImpObj, pFormat);
+				Module1.AecScheduleTableCellFormatOverride_DefaultCellFormat_set(pImpObj, pFormat);
 				GC.KeepAlive(this);
 			}
 		}

@@ -35,13 +35,13 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				double imp = Module1.bek(GetImpObj());
+				double imp = Module1.AecScheduleTableColumn_CellWidth_get(GetImpObj());
 				GC.KeepAlive(this);
 				return imp;
 			}
 			set
 			{
-				Module1.bej(GetImpObj(), value);
+				Module1.AecScheduleTableColumn_CellWidth_set(GetImpObj(), value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -51,7 +51,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		/// </summary>
 		public unsafe void SetFixedCellWidth(double cellWidth)
 		{
-			Module1.bei(GetImpObj(), cellWidth);
+			Module1.AecScheduleTableColumn_SetFixedCellWidth(GetImpObj(), cellWidth);
 			GC.KeepAlive(this);
 		}
 
@@ -63,13 +63,13 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 				// Assigning null clears the matrix values on the native side.
 				if ((DisposableWrapper)null == (DisposableWrapper)value)
 				{
-					Module1.beh(GetImpObj(), null);
+					Module1.AecScheduleTableColumn_MatrixValues_set(GetImpObj(), null);
 				}
 				else
 				{
 					AecScheduleTableColumn* pImpObj = GetImpObj();
 					AecScheduleTableUniqueVariantArray* pValues = value.GetImpObj();
-					Module1.beh(pImpObj, pValues);
+					Module1.AecScheduleTableColumn_MatrixValues_set(pImpObj, pValues);
 					// The column now owns the value array, so its wrapper must not free it.
 					Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
 				}
@@ -84,7 +84,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				// The native cleanup call runs before the 32-byte block is released; the size must
 				// match the native column's allocation.
-				Module1.beg(pImpObj);
+				Module1.AecScheduleTableColumn_dtor(pImpObj);
 				Module1.delete((void*)pImpObj, 32uL);
 			}
 			GC.KeepAlive(this);

@@ -31,7 +31,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				AecScheduleTableSorting.SortOrder imp = Module1.bfb(GetImpObj());
+				AecScheduleTableSorting.SortOrder imp = Module1.AecScheduleTableSorting_SortOrder_get(GetImpObj());
 				GC.KeepAlive(this);
 				// The native and managed SortOrder enums are cast by value, so their members must
 				// keep matching numeric values.
@@ -39,7 +39,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			}
 			set
 			{
-				Interop.Check((int)Module1.bfa(GetImpObj(), (AecScheduleTableSorting.SortOrder)value));
+				Interop.Check((int)Module1.AecScheduleTableSorting_SortOrder_set(GetImpObj(), (AecScheduleTableSorting.SortOrder)value));
 				GC.KeepAlive(this);
 			}
 		}
@@ -50,14 +50,14 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Interop.Check((int)Module1.bey(GetImpObj(), value));
+				Interop.Check((int)Module1.AecScheduleTableSorting_UseGroupHeader_set(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
 				int imp;
-				if (!Module1.bez(GetImpObj()))
+				if (!Module1.AecScheduleTableSorting_UseGroupHeader_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -77,7 +77,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			{
 				// The native string is copied into a new managed string, so the result stays valid
 				// after this object changes.
-				string result = new string(Module1.bex(GetImpObj()));
+				string result = new string(Module1.AecScheduleTableSorting_GroupHeader_get(GetImpObj()));
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -89,14 +89,14 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Interop.Check((int)Module1.beu(GetImpObj(), value));
+				Interop.Check((int)Module1.AecScheduleTableSorting_UseSubTotalHeader_set(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
 				int imp;
-				if (!Module1.bev(GetImpObj()))
+				if (!Module1.AecScheduleTableSorting_UseSubTotalHeader_get(GetImpObj()))
 				{
 					imp = 0;
 				}
@@ -115,7 +115,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				// Copied into a managed string, the same as GroupHeader.
-				string result = new string(Module1.bet(GetImpObj()));
+				string result = new string(Module1.AecScheduleTableSorting_SubTotalHeader_get(GetImpObj()));
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -127,14 +127,14 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Interop.Check((int)Module1.beq(GetImpObj(), value));
+				Interop.Check((int)Module1.AecScheduleTableSorting_FormulaColumn_set(GetImpObj(), value));
 				GC.KeepAlive(this);
 			}
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
 				int imp;
-				if (!Module1.ber(GetImpObj()))
+				if (!Module1.AecScheduleTableSorting_FormulaColumn_get(GetImpObj()))
 				{
 					imp = 0;
 				}

@@ -39,7 +39,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			get
 			{
-				int imp = Module1.bhe(GetImpObj());
+				int imp = Module1.AecScheduleTableStyleHeaderTree_MaxLevel_get(GetImpObj());
 				GC.KeepAlive(this);
 				return imp;
 			}
@@ -64,7 +64,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			AecScheduleTableStyleHeaderTree* pImpObj = GetImpObj();
 			AecScheduleTableStyleHeaderNode* pAecScheduleTableStyleHeaderNode = pNode.GetImpObj();
-			Module1.bhc(pImpObj, pAecScheduleTableStyleHeaderNode);
+			Module1.AecScheduleTableStyleHeaderTree_DeleteNode(pImpObj, pAecScheduleTableStyleHeaderNode);
 			GC.KeepAlive(this);
 		}
 
@@ -74,7 +74,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			get
 			{
 				// A null native root gives a null managed root rather than an empty wrapper.
-				AecScheduleTableStyleHeaderNode* imp = Module1.bhb(GetImpObj());
+				AecScheduleTableStyleHeaderNode* imp = Module1.AecScheduleTableStyleHeaderTree_Root_get(GetImpObj());
 				if (imp != null)
 				{
 					IntPtr ptr = (IntPtr)imp;
@@ -93,7 +93,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			AecScheduleTableStyleHeaderTree* pImpObj = GetImpObj();
 			AecScheduleTableStyleHeaderNode* pAecScheduleTableStyleHeaderNode = node.GetImpObj();
-			Module1.bha(pImpObj, pAecScheduleTableStyleHeaderNode, amount);
+			Module1.AecScheduleTableStyleHeaderTree_ShiftNode(pImpObj, pAecScheduleTableStyleHeaderNode, amount);
 			GC.KeepAlive(this);
 		}
 
@@ -109,7 +109,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			AecScheduleTableStyleHeaderNode* pAecScheduleTableStyleHeaderNode2;
 			pAecScheduleTableStyleHeaderNode2 = originalParent.GetImpObj();
 			pAecScheduleTableStyleHeaderNode = node.GetImpObj();
-			Module1.bgz(pImpObj, pAecScheduleTableStyleHeaderNode, pAecScheduleTableStyleHeaderNode2, originalIndex, pNewParentNode, newIndex);
+			Module1.AecScheduleTableStyleHeaderTree_MoveNode(pImpObj, pAecScheduleTableStyleHeaderNode, pAecScheduleTableStyleHeaderNode2, originalIndex, pNewParentNode, newIndex);
 			GC.KeepAlive(this);
 		}
 
@@ -122,7 +122,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			AecScheduleTableStyleHeaderNode* pAecScheduleTableStyleHeaderNode = node.GetImpObj();
 			int imp;
 			// The native result is an int; any non-zero value counts as true.
-			if (Module1.bgy(pImpObj, pAecScheduleTableStyleHeaderNode, pParentNode) == 0)
+			if (Module1.AecScheduleTableStyleHeaderTree_IsNodeChildOf(pImpObj, pAecScheduleTableStyleHeaderNode, pParentNode) == 0)
 			{
 				imp = 0;
 			}
@@ -140,7 +140,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			AecScheduleTableStyleHeaderTree* pImpObj = GetImpObj();
 			AecScheduleTableStyleHeaderNode* pAecScheduleTableStyleHeaderNode = node.GetImpObj();
 			int imp;
-			if (Module1.bgx(pImpObj, pAecScheduleTableStyleHeaderNode) == 0)
+			if (Module1.AecScheduleTableStyleHeaderTree_Contains(pImpObj, pAecScheduleTableStyleHeaderNode) == 0)
 			{
 				imp = 0;
 			}
@@ -160,7 +160,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			AecScheduleTableStyleHeaderTree* pImpObj = GetImpObj();
 			AecScheduleTableStyleColumn* pAecScheduleTableStyleColumn = value.GetImpObj();
-			Module1.bgw(pImpObj, pAecScheduleTableStyleColumn);
+			Module1.AecScheduleTableStyleHeaderTree_Add(pImpObj, pAecScheduleTableStyleColumn);
 			Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
 			GC.KeepAlive(this);
 			// The new index assumes the column went to the end: with 3 columns already present,
@@ -177,7 +177,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			AecScheduleTableStyleHeaderTree* pImpObj = GetImpObj();
 			AecScheduleTableStyleColumn* pAecScheduleTableStyleColumn = value.GetImpObj();
-			Module1.bgv(pImpObj, pAecScheduleTableStyleColumn, index);
+			Module1.AecScheduleTableStyleHeaderTree_Insert(pImpObj, pAecScheduleTableStyleColumn, index);
 			// Ownership passes to the tree here as well, so the wrapper must not delete the
 			// column.
 			Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
@@ -191,7 +191,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		internal virtual unsafe void RemoveAll()
 		{
-			Module1.bgu(GetImpObj());
+			Module1.AecScheduleTableStyleHeaderTree_RemoveAll(GetImpObj());
 			GC.KeepAlive(this);
 		}
 
@@ -202,7 +202,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		internal virtual unsafe void RemoveAt(int index)
 		{
-			Module1.bgt(GetImpObj(), index);
+			Module1.AecScheduleTableStyleHeaderTree_RemoveAt(GetImpObj(), index);
 			GC.KeepAlive(this);
 		}
 
@@ -213,7 +213,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		internal virtual unsafe ScheduleTableStyleColumn GetAt(int index)
 		{
-			AecScheduleTableStyleColumn* imp = Module1.bgs(GetImpObj(), index);
+			AecScheduleTableStyleColumn* imp = Module1.AecScheduleTableStyleHeaderTree_GetAt(GetImpObj(), index);
 			if (imp != null)
 			{
 				IntPtr ptr = (IntPtr)imp;
@@ -238,10 +238,10 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		/// </summary>
 		internal virtual unsafe void SetAt(int index, ScheduleTableStyleColumn value)
 		{
-			Module1.bgt(GetImpObj(), index);
+			Module1.AecScheduleTableStyleHeaderTree_RemoveAt(GetImpObj(), index);
 			AecScheduleTableStyleHeaderTree* pImpObj = GetImpObj();
 			AecScheduleTableStyleColumn* pAecScheduleTableStyleColumn = value.GetImpObj();
-			Module1.bgv(pImpObj, pAecScheduleTableStyleColumn, index);
+			Module1.AecScheduleTableStyleHeaderTree_Insert(pImpObj, pAecScheduleTableStyleColumn, index);
 			// The inserted column now belongs to the tree, so its wrapper stops owning it.
 			Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
 			GC.KeepAlive(this);
@@ -254,7 +254,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 
 		internal virtual unsafe int GetCount()
 		{
-			int imp = Module1.bgr(GetImpObj());
+			int imp = Module1.AecScheduleTableStyleHeaderTree_GetCount(GetImpObj());
 			GC.KeepAlive(this);
 			return imp;
 		}
@@ -268,7 +268,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			AecScheduleTableStyleHeaderTree* pImpObj = GetImpObj();
 			AecScheduleTableStyleColumn* pAecScheduleTableStyleColumn = value.GetImpObj();
-			int imp = Module1.bgq(pImpObj, pAecScheduleTableStyleColumn);
+			int imp = Module1.AecScheduleTableStyleHeaderTree_IndexOf(pImpObj, pAecScheduleTableStyleColumn);
 			GC.KeepAlive(this);
 			return imp;
 		}
@@ -294,7 +294,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 			AecScheduleTableStyleHeaderTree* pImpObj = GetImpObj();
 			AecScheduleTableStyleColumn* pAecScheduleTableStyleColumn = value.GetImpObj();
-			Module1.bgp(pImpObj, pAecScheduleTableStyleColumn);
+			Module1.AecScheduleTableStyleHeaderTree_Prepend(pImpObj, pAecScheduleTableStyleColumn);
 			// The prepended column, like any added column, becomes owned by the tree.
 			Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
 			GC.KeepAlive(this);

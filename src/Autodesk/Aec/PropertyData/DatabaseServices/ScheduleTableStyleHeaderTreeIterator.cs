@@ -39,7 +39,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
     /// </summary>
     public unsafe ScheduleTableStyleHeaderNode GetNext()
     {
-      AecScheduleTableStyleHeaderNode* nodePtr = Module1.bhi(this.GetImpObj());
+      AecScheduleTableStyleHeaderNode* nodePtr = Module1.AecScheduleTableStyleHeaderTreeIterator_GetNext(this.GetImpObj());
       if (nodePtr != null)
       {
         IntPtr unmanagedObject = new IntPtr((void*) nodePtr);
@@ -56,13 +56,13 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
     public unsafe void Reset()
     {
       // Rewinds the native cursor so the next GetNext call starts the walk over.
-      Module1.bhh(this.GetImpObj());
+      Module1.AecScheduleTableStyleHeaderTreeIterator_Reset(this.GetImpObj());
       GC.KeepAlive((object) this);
     }
 
     public unsafe void Dump()
     {
-      Module1.bhg(this.GetImpObj());
+      Module1.AecScheduleTableStyleHeaderTreeIterator_Dump(this.GetImpObj());
       GC.KeepAlive((object) this);
     }
   }
