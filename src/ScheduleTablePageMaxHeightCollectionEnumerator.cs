@@ -11,7 +11,7 @@ internal class ScheduleTablePageMaxHeightCollectionEnumerator : IEnumerator
   private Autodesk.Aec.PropertyData.DatabaseServices.ScheduleTablePageMaxHeightCollection m_col;
   private int m_i;
 
-  object IEnumerator.Current => (object) this.Current;
+  object IEnumerator.Current => this.Current;
 
   public ScheduleTablePageMaxHeightCollectionEnumerator(
     Autodesk.Aec.PropertyData.DatabaseServices.ScheduleTablePageMaxHeightCollection col)
@@ -27,13 +27,11 @@ internal class ScheduleTablePageMaxHeightCollectionEnumerator : IEnumerator
     {
       if (this.m_i >= 0)
       {
-        int i = this.m_i;
-        Autodesk.Aec.PropertyData.DatabaseServices.ScheduleTablePageMaxHeightCollection col = this.m_col;
-        if (i < col.Count)
+        if (this.m_i < this.m_col.Count)
         {
-          double num = col[this.m_i];
-          GC.KeepAlive((object) this);
-          return num;
+          double current = this.m_col[this.m_i];
+          GC.KeepAlive(this);
+          return current;
         }
       }
       // Reached before the first MoveNext and after the end, as IEnumerator requires.
@@ -44,11 +42,10 @@ internal class ScheduleTablePageMaxHeightCollectionEnumerator : IEnumerator
   [return: MarshalAs(UnmanagedType.U1)]
   public virtual bool MoveNext()
   {
-    int num1 = this.m_i + 1;
-    this.m_i = num1;
-    int num2 = num1 < this.m_col.Count ? 1 : 0;
-    GC.KeepAlive((object) this);
-    return num2 != 0;
+    ++this.m_i;
+    bool result = this.m_i < this.m_col.Count;
+    GC.KeepAlive(this);
+    return result;
   }
 
   public virtual void Reset() => this.m_i = -1;

@@ -11,7 +11,7 @@ internal class ScheduleTableSortingCollectionEnumerator : IEnumerator
   private Autodesk.Aec.PropertyData.DatabaseServices.ScheduleTableSortingCollection m_col;
   private int m_i;
 
-  object IEnumerator.Current => (object) this.Current;
+  object IEnumerator.Current => this.Current;
 
   public ScheduleTableSortingCollectionEnumerator(
     Autodesk.Aec.PropertyData.DatabaseServices.ScheduleTableSortingCollection col)
@@ -28,12 +28,10 @@ internal class ScheduleTableSortingCollectionEnumerator : IEnumerator
     {
       if (this.m_i >= 0)
       {
-        int i = this.m_i;
-        Autodesk.Aec.PropertyData.DatabaseServices.ScheduleTableSortingCollection col = this.m_col;
-        if (i < col.Count)
+        if (this.m_i < this.m_col.Count)
         {
           Autodesk.Aec.PropertyData.DatabaseServices.ScheduleTableSorting current = this.m_col[this.m_i];
-          GC.KeepAlive((object) this);
+          GC.KeepAlive(this);
           return current;
         }
       }
@@ -45,11 +43,10 @@ internal class ScheduleTableSortingCollectionEnumerator : IEnumerator
   [return: MarshalAs(UnmanagedType.U1)]
   public virtual bool MoveNext()
   {
-    int num1 = this.m_i + 1;
-    this.m_i = num1;
-    int num2 = num1 < this.m_col.Count ? 1 : 0;
-    GC.KeepAlive((object) this);
-    return num2 != 0;
+    ++this.m_i;
+    bool result = this.m_i < this.m_col.Count;
+    GC.KeepAlive(this);
+    return result;
   }
 
   public virtual void Reset() => this.m_i = -1;

@@ -27,12 +27,10 @@ internal class ScheduleTableUniqueVariantCollectionEnumerator : IEnumerator
     {
       if (this.m_i >= 0)
       {
-        int i = this.m_i;
-        Autodesk.Aec.PropertyData.ScheduleTableUniqueVariantCollection col = this.m_col;
-        if (i < col.Count)
+        if (this.m_i < this.m_col.Count)
         {
           object current = this.m_col[this.m_i];
-          GC.KeepAlive((object) this);
+          GC.KeepAlive(this);
           return current;
         }
       }
@@ -44,11 +42,10 @@ internal class ScheduleTableUniqueVariantCollectionEnumerator : IEnumerator
   [return: MarshalAs(UnmanagedType.U1)]
   public virtual bool MoveNext()
   {
-    int num1 = this.m_i + 1;
-    this.m_i = num1;
-    int num2 = num1 < this.m_col.Count ? 1 : 0;
-    GC.KeepAlive((object) this);
-    return num2 != 0;
+    ++this.m_i;
+    bool result = this.m_i < this.m_col.Count;
+    GC.KeepAlive(this);
+    return result;
   }
 
   public virtual void Reset() => this.m_i = -1;
