@@ -36,21 +36,19 @@ public sealed class PropertySet : DictionaryRecord
     public unsafe void SetAt(int propertyId, double data, Autodesk.Aec.DatabaseServices.UnitType unitType)
     {
         AecDbPropertySet* impObj = GetImpObj();
-        AecUnitType* unitType2;
+        AecUnitType* pUnitType;
         if (unitType != null)
         {
-            IntPtr unmanagedObject = ((DisposableWrapper)unitType).UnmanagedObject;
-            void* ptr = unmanagedObject.ToPointer();
-            unitType2 = (AecUnitType*)ptr;
+            pUnitType = (AecUnitType*)((DisposableWrapper)unitType).UnmanagedObject.ToPointer();
         }
         else
         {
-            unitType2 = null;
+            pUnitType = null;
         }
 
         // Property ids are reinterpreted as unsigned, so a negative id becomes a very large
         // unsigned value.
-        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_SetAt(impObj, (uint)propertyId, data, unitType2));
+        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_SetAt(impObj, (uint)propertyId, data, pUnitType));
         // Keeps this wrapper alive until the native call has returned.
         GC.KeepAlive(this);
     }
@@ -83,20 +81,18 @@ public sealed class PropertySet : DictionaryRecord
     public unsafe void Synchronize(PropertySetDefinition propertySetDefinition, Autodesk.AutoCAD.DatabaseServices.DBObject db)
     {
         AecDbPropertySet* impObj = GetImpObj();
-        AcDbObject* ptr;
+        AcDbObject* pDb;
         if (db != null)
         {
-            IntPtr unmanagedObject = ((DisposableWrapper)db).UnmanagedObject;
-            void* ptr2 = unmanagedObject.ToPointer();
-            ptr = (AcDbObject*)ptr2;
+            pDb = (AcDbObject*)((DisposableWrapper)db).UnmanagedObject.ToPointer();
         }
         else
         {
-            ptr = null;
+            pDb = null;
         }
 
-        AecDbPropertySetDef* impObj2 = propertySetDefinition.GetImpObj();
-        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_Synchronize(impObj, impObj2, ptr));
+        AecDbPropertySetDef* definitionImpObj = propertySetDefinition.GetImpObj();
+        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.AecDbPropertySet_Synchronize(impObj, definitionImpObj, pDb));
         GC.KeepAlive(this);
     }
 

@@ -78,28 +78,28 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             // Both collections are passed as raw pointers; a null collection is passed on as a
             // null pointer rather than rejected here.
             AecDbScheduleTable* pThis = GetImpObj();
-            NativeObjectIdCollection* pArg0;
+            NativeObjectIdCollection* pEntityFiltered;
             if (null != (object)entityFiltered)
             {
-                pArg0 = (NativeObjectIdCollection*)((DisposableWrapper)entityFiltered).UnmanagedObject.ToPointer();
+                pEntityFiltered = (NativeObjectIdCollection*)((DisposableWrapper)entityFiltered).UnmanagedObject.ToPointer();
             }
             else
             {
-                pArg0 = null;
+                pEntityFiltered = null;
             }
-            NativeObjectIdCollection* pArg1;
+            NativeObjectIdCollection* pEntityIds;
             if (null != (object)entityIds)
             {
-                pArg1 = (NativeObjectIdCollection*)((DisposableWrapper)entityIds).UnmanagedObject.ToPointer();
+                pEntityIds = (NativeObjectIdCollection*)((DisposableWrapper)entityIds).UnmanagedObject.ToPointer();
             }
             else
             {
-                pArg1 = null;
+                pEntityIds = null;
             }
             // The native call takes the ids first and the filtered set second, the reverse of the
             // order the pointers were built in; Check turns a failing native status into an
             // exception.
-            Autodesk.AutoCAD.Runtime.Interop.Check(Module1.AecDbScheduleTable_SetSelectionSet(pThis, pArg1, pArg0));
+            Autodesk.AutoCAD.Runtime.Interop.Check(Module1.AecDbScheduleTable_SetSelectionSet(pThis, pEntityIds, pEntityFiltered));
             System.GC.KeepAlive(this);
         }
 
@@ -114,25 +114,25 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             // pointer, so it is never null even when nothing is added.
             Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection _Result = new Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection();
             AecDbScheduleTable* pThis = GetImpObj();
-            NativeObjectIdCollection* pArg0;
+            NativeObjectIdCollection* pResult;
             if (null != (object)_Result)
             {
-                pArg0 = (NativeObjectIdCollection*)((DisposableWrapper)_Result).UnmanagedObject.ToPointer();
+                pResult = (NativeObjectIdCollection*)((DisposableWrapper)_Result).UnmanagedObject.ToPointer();
             }
             else
             {
-                pArg0 = null;
+                pResult = null;
             }
-            NativeObjectIdCollection* pArg1;
+            NativeObjectIdCollection* pEntityIds;
             if (null != (object)entityIds)
             {
-                pArg1 = (NativeObjectIdCollection*)((DisposableWrapper)entityIds).UnmanagedObject.ToPointer();
+                pEntityIds = (NativeObjectIdCollection*)((DisposableWrapper)entityIds).UnmanagedObject.ToPointer();
             }
             else
             {
-                pArg1 = null;
+                pEntityIds = null;
             }
-            Autodesk.AutoCAD.Runtime.Interop.Check(Module1.AecDbScheduleTable_AddToSelectionSet(pThis, pArg1, pArg0));
+            Autodesk.AutoCAD.Runtime.Interop.Check(Module1.AecDbScheduleTable_AddToSelectionSet(pThis, pEntityIds, pResult));
             System.GC.KeepAlive(this);
             return _Result;
         }

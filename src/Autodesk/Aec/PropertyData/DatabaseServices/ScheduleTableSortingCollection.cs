@@ -169,8 +169,8 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         {
             get
             {
-                int OutData = Count;
-                if (index >= 0 && index < OutData)
+                int count = Count;
+                if (index >= 0 && index < count)
                 {
                     ScheduleTableSorting ret = m_pOperation.GetAt(index);
                     System.GC.KeepAlive(this);

@@ -193,10 +193,10 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         {
             get
             {
-                int OutData = Count;
+                int count = Count;
                 // The getter validates against a fresh Count; RemoveAt and the setter pass indexes
                 // through unchecked.
-                if (index >= 0 && index < OutData)
+                if (index >= 0 && index < count)
                 {
                     ScheduleTableStyleColumn ret = m_pOperation.GetAt(index);
                     System.GC.KeepAlive(this);

@@ -193,8 +193,8 @@ public class ScheduleTableStyleHeaderNodeCollection : IList
             {
                 // Count is read once per get, so this bounds check costs one native call before
                 // the element is fetched.
-                int OutData = Count;
-                if (index >= 0 && index < OutData)
+                int count = Count;
+                if (index >= 0 && index < count)
                 {
                     ScheduleTableStyleHeaderNode ret = m_pOperation.GetAt(index);
                     System.GC.KeepAlive(this);

@@ -106,10 +106,10 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			AecScheduleTableStyleHeaderTree* pImpObj = GetImpObj();
 			AecScheduleTableStyleHeaderNode* pNewParentNode = newParent.GetImpObj();
 			AecScheduleTableStyleHeaderNode* pAecScheduleTableStyleHeaderNode;
-			AecScheduleTableStyleHeaderNode* pAecScheduleTableStyleHeaderNode2;
-			pAecScheduleTableStyleHeaderNode2 = originalParent.GetImpObj();
+			AecScheduleTableStyleHeaderNode* pOriginalParentNode;
+			pOriginalParentNode = originalParent.GetImpObj();
 			pAecScheduleTableStyleHeaderNode = node.GetImpObj();
-			Module1.AecScheduleTableStyleHeaderTree_MoveNode(pImpObj, pAecScheduleTableStyleHeaderNode, pAecScheduleTableStyleHeaderNode2, originalIndex, pNewParentNode, newIndex);
+			Module1.AecScheduleTableStyleHeaderTree_MoveNode(pImpObj, pAecScheduleTableStyleHeaderNode, pOriginalParentNode, originalIndex, pNewParentNode, newIndex);
 			GC.KeepAlive(this);
 		}
 
