@@ -12,10 +12,9 @@ namespace Autodesk.Aec.PropertyData
 	{
 		internal unsafe new AecScheduleHeaderPositionNode* GetImpObj()
 		{
-			IntPtr ptr = base.UnmanagedObject;
-			void* pIntPtr = ptr.ToPointer();
+			void* ptr = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
-			return ((AecScheduleHeaderPositionNode*)pIntPtr);
+			return ((AecScheduleHeaderPositionNode*)ptr);
 		}
 
 		internal static ScheduleHeaderPositionNode Create(IntPtr unmanagedPointer, bool autoDelete)

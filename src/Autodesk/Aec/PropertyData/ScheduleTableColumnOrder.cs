@@ -11,10 +11,9 @@ namespace Autodesk.Aec.PropertyData
 	{
 		internal unsafe new AecScheduleTableColumnOrder* GetImpObj()
 		{
-			IntPtr ptr = base.UnmanagedObject;
-			void* pIntPtr = ptr.ToPointer();
+			void* ptr = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
-			return ((AecScheduleTableColumnOrder*)pIntPtr);
+			return ((AecScheduleTableColumnOrder*)ptr);
 		}
 
 		protected internal ScheduleTableColumnOrder(IntPtr unmanagedPointer, bool autoDelete)

@@ -13,10 +13,9 @@ namespace Autodesk.Aec.PropertyData
 	{
 		internal unsafe new AecScheduleTableColumnOrderAllCols* GetImpObj()
 		{
-			IntPtr ptr = base.UnmanagedObject;
-			void* pIntPtr = ptr.ToPointer();
+			void* ptr = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
-			return ((AecScheduleTableColumnOrderAllCols*)pIntPtr);
+			return ((AecScheduleTableColumnOrderAllCols*)ptr);
 		}
 
 		/// <summary>

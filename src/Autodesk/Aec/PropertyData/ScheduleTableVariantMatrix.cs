@@ -19,11 +19,10 @@ namespace Autodesk.Aec.PropertyData
     /// </summary>
     internal unsafe AecScheduleTableVariantMatrix* GetImpObj()
     {
-      IntPtr unmanagedObject = UnmanagedObject;
-      void* voidPointer = unmanagedObject.ToPointer();
+      void* voidPointer = UnmanagedObject.ToPointer();
       // Rooted only until the pointer is read. Callers still add their own KeepAlive after each
       // native call.
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (AecScheduleTableVariantMatrix*) voidPointer;
     }
 

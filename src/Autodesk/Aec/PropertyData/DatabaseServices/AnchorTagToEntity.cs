@@ -20,8 +20,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         /// </summary>
         internal unsafe new AecDbAnchorTagToEnt* GetImpObj()
         {
-            IntPtr p = UnmanagedObject;
-            void* ptr = p.ToPointer();
+            void* ptr = UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (AecDbAnchorTagToEnt*)ptr;
         }

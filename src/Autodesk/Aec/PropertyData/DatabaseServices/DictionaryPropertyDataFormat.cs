@@ -12,10 +12,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 	{
 		internal unsafe new AecDictScheduleDataFormat* GetImpObj()
 		{
-			IntPtr ptr = base.UnmanagedObject;
-			void* pIntPtr = ptr.ToPointer();
+			void* ptr = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
-			return ((AecDictScheduleDataFormat*)pIntPtr);
+			return ((AecDictScheduleDataFormat*)ptr);
 		}
 
 		protected internal DictionaryPropertyDataFormat(IntPtr unmanagedPointer, bool autoDelete)

@@ -12,10 +12,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 	{
 		internal unsafe new AecDictScheduleTableStyle* GetImpObj()
 		{
-			IntPtr ptr = base.UnmanagedObject;
-			void* pIntPtr = ptr.ToPointer();
+			void* ptr = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
-			return ((AecDictScheduleTableStyle*)pIntPtr);
+			return ((AecDictScheduleTableStyle*)ptr);
 		}
 
 		protected internal DictionaryScheduleTableStyle(IntPtr unmanagedPointer, bool autoDelete)

@@ -17,10 +17,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		/// </summary>
 		internal unsafe AecDisplayThemeScheduleDataRule* GetImpObj()
 		{
-	        IntPtr g = UnmanagedObject;
-    	    void* value = g.ToPointer();
+	        void* ptr = UnmanagedObject.ToPointer();
 	        GC.KeepAlive(this);
-	        return (AecDisplayThemeScheduleDataRule *)value;
+	        return (AecDisplayThemeScheduleDataRule *)ptr;
 		}
 
         /// <summary>

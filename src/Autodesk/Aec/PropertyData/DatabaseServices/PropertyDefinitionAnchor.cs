@@ -22,8 +22,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         /// </summary>
         internal unsafe new AecPropertyDefAnchor* GetImpObj()
         {
-            IntPtr p = UnmanagedObject;
-            void* ptr = p.ToPointer();
+            void* ptr = UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (AecPropertyDefAnchor*)ptr;
         }

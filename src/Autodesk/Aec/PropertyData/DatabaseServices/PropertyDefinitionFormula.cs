@@ -21,8 +21,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         /// </summary>
         internal unsafe new AecPropertyDefFormula* GetImpObj()
         {
-            IntPtr p = UnmanagedObject;
-            void* ptr = p.ToPointer();
+            void* ptr = UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (AecPropertyDefFormula*)ptr;
         }

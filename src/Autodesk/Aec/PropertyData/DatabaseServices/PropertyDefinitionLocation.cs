@@ -20,8 +20,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         /// </summary>
         internal unsafe new AecPropertyDefLocation* GetImpObj()
         {
-            IntPtr p = UnmanagedObject;
-            void* ptr = p.ToPointer();
+            void* ptr = UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (AecPropertyDefLocation*)ptr;
         }

@@ -18,8 +18,7 @@ public sealed class PropertySet : DictionaryRecord
     /// </summary>
     internal unsafe AecDbPropertySet* GetImpObj()
     {
-        IntPtr unmanagedObject = base.UnmanagedObject;
-        void* ptr = unmanagedObject.ToPointer();
+        void* ptr = base.UnmanagedObject.ToPointer();
         GC.KeepAlive(this);
         return (AecDbPropertySet*)ptr;
     }

@@ -19,10 +19,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		{
 	        // The pointer stays valid only while this wrapper is alive; callers add their own
 	        // KeepAlive after they use it.
-	        IntPtr g = UnmanagedObject;
-    	    void* value = g.ToPointer();
+	        void* ptr = UnmanagedObject.ToPointer();
 	        GC.KeepAlive(this);
-	        return (AecProperty *)value;
+	        return (AecProperty *)ptr;
 		}
 
         /// <summary>

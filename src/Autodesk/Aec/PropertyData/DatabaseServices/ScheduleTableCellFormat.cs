@@ -12,10 +12,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 	{
 		internal unsafe new AecScheduleTableCellFormat* GetImpObj()
 		{
-			IntPtr ptr = base.UnmanagedObject;
-			void* pIntPtr = ptr.ToPointer();
+			void* ptr = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
-			return ((AecScheduleTableCellFormat*)pIntPtr);
+			return ((AecScheduleTableCellFormat*)ptr);
 		}
 
 		protected internal ScheduleTableCellFormat(IntPtr unmanagedPointer, bool autoDelete)

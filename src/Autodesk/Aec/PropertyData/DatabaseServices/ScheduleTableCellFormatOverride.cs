@@ -15,10 +15,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 	{
 		internal unsafe new AecScheduleTableCellFormatOverride* GetImpObj()
 		{
-			IntPtr ptr = base.UnmanagedObject;
-			void* pIntPtr = ptr.ToPointer();
+			void* ptr = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
-			return ((AecScheduleTableCellFormatOverride*)pIntPtr);
+			return ((AecScheduleTableCellFormatOverride*)ptr);
 		}
 
 		protected internal ScheduleTableCellFormatOverride(IntPtr unmanagedPointer, bool autoDelete)

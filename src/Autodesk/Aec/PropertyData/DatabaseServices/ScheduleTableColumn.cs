@@ -14,10 +14,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 	{
 		internal unsafe new AecScheduleTableColumn* GetImpObj()
 		{
-			IntPtr ptr = base.UnmanagedObject;
-			void* pIntPtr = ptr.ToPointer();
+			void* ptr = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
-			return ((AecScheduleTableColumn*)pIntPtr);
+			return ((AecScheduleTableColumn*)ptr);
 		}
 
 		internal static ScheduleTableColumn Create(IntPtr unmanagedPointer, bool autoDelete)

@@ -12,9 +12,8 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
   {
     internal unsafe AecScheduleTableImage* GetImpObj()
     {
-      IntPtr unmanagedObject = UnmanagedObject;
-      void* voidPointer = unmanagedObject.ToPointer();
-      GC.KeepAlive((object) this);
+      void* voidPointer = UnmanagedObject.ToPointer();
+      GC.KeepAlive(this);
       return (AecScheduleTableImage*) voidPointer;
     }
 

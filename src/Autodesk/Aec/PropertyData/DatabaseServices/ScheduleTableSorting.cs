@@ -15,10 +15,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 	{
 		internal unsafe new AecScheduleTableSorting* GetImpObj()
 		{
-			IntPtr ptr = base.UnmanagedObject;
-			void* pIntPtr = ptr.ToPointer();
+			void* ptr = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
-			return ((AecScheduleTableSorting*)pIntPtr);
+			return ((AecScheduleTableSorting*)ptr);
 		}
 
 		protected internal ScheduleTableSorting(IntPtr unmanagedPointer, bool autoDelete)

@@ -21,10 +21,9 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 		/// </summary>
 		internal unsafe new AecScheduleTableStyleHeaderTree* GetImpObj()
 		{
-			IntPtr ptr = base.UnmanagedObject;
-			void* pIntPtr = ptr.ToPointer();
+			void* ptr = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
-			return ((AecScheduleTableStyleHeaderTree*)pIntPtr);
+			return ((AecScheduleTableStyleHeaderTree*)ptr);
 		}
 
 		protected internal ScheduleTableStyleHeaderTree(IntPtr unmanagedPointer, bool autoDelete)

@@ -13,9 +13,8 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
   {
     internal unsafe AecScheduleTableStyleHeaderTreeIterator* GetImpObj()
     {
-      IntPtr unmanagedObject = UnmanagedObject;
-      void* voidPointer = unmanagedObject.ToPointer();
-      GC.KeepAlive((object) this);
+      void* voidPointer = UnmanagedObject.ToPointer();
+      GC.KeepAlive(this);
       return (AecScheduleTableStyleHeaderTreeIterator*) voidPointer;
     }
 
