@@ -50,13 +50,13 @@ namespace Autodesk.Aec.PropertyData
       // call does not say which one failed.
       if (!Module1.AecScheduleTableVariantMatrix_SwapColumns(this.GetImpObj(), column1, column2))
         throw new ArgumentOutOfRangeException("column1 or column2");
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public unsafe void SortRows(ScheduleTableColumnOrder order)
     {
       Module1.AecScheduleTableVariantMatrix_SortRows(this.GetImpObj(), order.GetImpObj());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public unsafe ScheduleTableVariantMatrix CreateQuantity(
@@ -67,7 +67,7 @@ namespace Autodesk.Aec.PropertyData
     {
       // The new matrix is wrapped with autoDelete true, so disposing it frees the native result.
       ScheduleTableVariantMatrix tableVariantMatrix = ScheduleTableVariantMatrix.Create(new IntPtr((void*) Module1.AecScheduleTableVariantMatrix_CreateQuantity(this.GetImpObj(), desiredQuantityColumn, dataColumn, desiredProductColumn, repeatFirstColumn ? 1 : 0)), true);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return tableVariantMatrix;
     }
 
@@ -80,7 +80,7 @@ namespace Autodesk.Aec.PropertyData
       Autodesk.Aec.DatabaseServices.ObjectIdAndBlockReferencePathCollection referencePathCollection = new Autodesk.Aec.DatabaseServices.ObjectIdAndBlockReferencePathCollection();
       void* voidPointer = ((DisposableWrapper) referencePathCollection).UnmanagedObject.ToPointer();
       Module1.AecScheduleTableVariantMatrix_GetRowDataAt(this.GetImpObj(), row, (AecIdAndBlockRefPathContainer*) voidPointer, sorted ? 1 : 0);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return referencePathCollection;
     }
 
@@ -92,7 +92,7 @@ namespace Autodesk.Aec.PropertyData
       // This overload passes 1 for the sorted flag, the same as calling the other overload with
       // sorted set to true.
       Module1.AecScheduleTableVariantMatrix_GetRowDataAt(this.GetImpObj(), row, (AecIdAndBlockRefPathContainer*) voidPointer, 1);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return referencePathCollection;
     }
 
@@ -106,7 +106,7 @@ namespace Autodesk.Aec.PropertyData
       // the call returns.
       void* voidPointer = ((DisposableWrapper) idAndBlockReferencePathContainer).UnmanagedObject.ToPointer();
       Module1.AecScheduleTableVariantMatrix_AppendRowDataAt(impObj, row, (AecIdAndBlockRefPathContainer*) voidPointer, sorted ? 1 : 0);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public unsafe void AppendRowDataAt(
@@ -117,7 +117,7 @@ namespace Autodesk.Aec.PropertyData
       void* voidPointer = ((DisposableWrapper) idAndBlockReferencePathContainer).UnmanagedObject.ToPointer();
       // The sorted flag defaults to 1 here, matching the overload above with sorted set to true.
       Module1.AecScheduleTableVariantMatrix_AppendRowDataAt(impObj, row, (AecIdAndBlockRefPathContainer*) voidPointer, 1);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 }

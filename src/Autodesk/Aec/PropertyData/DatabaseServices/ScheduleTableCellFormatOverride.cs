@@ -262,7 +262,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			// takes ownership of the passed format.
 			set
 			{
-				Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
+				Interop.SetAutoDelete(value, false);
 				AecScheduleTableCellFormatOverride* pImpObj = GetImpObj();
 				AecScheduleTableCellFormat* pFormat = value.GetImpObj();
 				Module1.AecScheduleTableCellFormatOverride_DefaultCellFormat_set(pImpObj, pFormat);

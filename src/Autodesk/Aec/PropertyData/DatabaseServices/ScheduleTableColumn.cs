@@ -70,7 +70,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					AecScheduleTableUniqueVariantArray* pValues = value.GetImpObj();
 					Module1.AecScheduleTableColumn_MatrixValues_set(pImpObj, pValues);
 					// The column now owns the value array, so its wrapper must not free it.
-					Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
+					Interop.SetAutoDelete(value, false);
 				}
 				GC.KeepAlive(this);
 			}

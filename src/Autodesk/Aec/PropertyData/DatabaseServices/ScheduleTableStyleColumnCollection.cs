@@ -172,7 +172,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         {
             get
             {
-                return (object)(this[index]);
+                return this[index];
             }
             set
             {

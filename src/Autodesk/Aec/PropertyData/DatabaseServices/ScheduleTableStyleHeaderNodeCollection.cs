@@ -170,7 +170,7 @@ public class ScheduleTableStyleHeaderNodeCollection : IList
         {
             get
             {
-                return (object)(this[index]);
+                return this[index];
             }
             set
             {

@@ -79,7 +79,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					IntPtr ptr = (IntPtr)imp;
 					// Wrapped with autoDelete false: the tree owns the root node, so disposing the
 					// returned wrapper must not free it.
-					ScheduleTableStyleHeaderNode val = (ScheduleTableStyleHeaderNode)(object)RXObject.Create(ptr, false);
+					ScheduleTableStyleHeaderNode val = (ScheduleTableStyleHeaderNode)RXObject.Create(ptr, false);
 					GC.KeepAlive(this);
 					return val;
 				}
@@ -160,7 +160,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			AecScheduleTableStyleHeaderTree* pImpObj = GetImpObj();
 			AecScheduleTableStyleColumn* pAecScheduleTableStyleColumn = value.GetImpObj();
 			Module1.AecScheduleTableStyleHeaderTree_Add(pImpObj, pAecScheduleTableStyleColumn);
-			Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
+			Interop.SetAutoDelete(value, false);
 			GC.KeepAlive(this);
 			// The new index assumes the column went to the end: with 3 columns already present,
 			// the count becomes 4 and 3 is returned.
@@ -179,7 +179,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			Module1.AecScheduleTableStyleHeaderTree_Insert(pImpObj, pAecScheduleTableStyleColumn, index);
 			// Ownership passes to the tree here as well, so the wrapper must not delete the
 			// column.
-			Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
+			Interop.SetAutoDelete(value, false);
 			GC.KeepAlive(this);
 		}
 
@@ -218,7 +218,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 				IntPtr ptr = (IntPtr)imp;
 				// The returned column still belongs to the tree and is wrapped without
 				// auto-delete; a null native column yields null.
-				ScheduleTableStyleColumn val = (ScheduleTableStyleColumn)(object)RXObject.Create(ptr, false);
+				ScheduleTableStyleColumn val = (ScheduleTableStyleColumn)RXObject.Create(ptr, false);
 				GC.KeepAlive(this);
 				return val;
 			}
@@ -242,7 +242,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			AecScheduleTableStyleColumn* pAecScheduleTableStyleColumn = value.GetImpObj();
 			Module1.AecScheduleTableStyleHeaderTree_Insert(pImpObj, pAecScheduleTableStyleColumn, index);
 			// The inserted column now belongs to the tree, so its wrapper stops owning it.
-			Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
+			Interop.SetAutoDelete(value, false);
 			GC.KeepAlive(this);
 		}
 
@@ -295,7 +295,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 			AecScheduleTableStyleColumn* pAecScheduleTableStyleColumn = value.GetImpObj();
 			Module1.AecScheduleTableStyleHeaderTree_Prepend(pImpObj, pAecScheduleTableStyleColumn);
 			// The prepended column, like any added column, becomes owned by the tree.
-			Interop.SetAutoDelete((DisposableWrapper)(object)value, false);
+			Interop.SetAutoDelete(value, false);
 			GC.KeepAlive(this);
 		}
 

@@ -45,24 +45,24 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         // The native node is wrapped with autoDelete false, so disposing the returned node never
         // frees memory that still belongs to the tree.
         ScheduleTableStyleHeaderNode tableStyleHeaderNode = (ScheduleTableStyleHeaderNode) RXObject.Create(unmanagedObject, false);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         return tableStyleHeaderNode;
       }
-      GC.KeepAlive((object) this);
-      return (ScheduleTableStyleHeaderNode) null;
+      GC.KeepAlive(this);
+      return null;
     }
 
     public unsafe void Reset()
     {
       // Rewinds the native cursor so the next GetNext call starts the walk over.
       Module1.AecScheduleTableStyleHeaderTreeIterator_Reset(this.GetImpObj());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public unsafe void Dump()
     {
       Module1.AecScheduleTableStyleHeaderTreeIterator_Dump(this.GetImpObj());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 }
