@@ -226,7 +226,7 @@ namespace Autodesk.Aec.PropertyData
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecScheduleTableUniqueVariantArray_SplitDelimitedValues_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecScheduleTableUniqueVariantArray_SplitDelimitedValues_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }

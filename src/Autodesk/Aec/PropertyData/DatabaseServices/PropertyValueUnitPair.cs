@@ -16,17 +16,17 @@ public class PropertyValueUnitPair : DisposableWrapper
 
     public PropertyValueUnitPair(object value, Autodesk.Aec.DatabaseServices.UnitType type)
     {
-        bool flag = false;
+        bool constructed = false;
         try
         {
             m_unitType = type;
             m_value = value;
-            flag = true;
+            constructed = true;
         }
         finally
         {
             // If assignment throws, the partly built pair disposes itself right away.
-            if (!flag)
+            if (!constructed)
             {
                 Dispose(true);
             }

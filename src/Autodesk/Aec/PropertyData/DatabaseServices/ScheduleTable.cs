@@ -154,7 +154,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_AddNewEntriesAutomatically_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_AddNewEntriesAutomatically_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }
@@ -176,7 +176,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_ScanBlockReferences_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_ScanBlockReferences_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }
@@ -197,7 +197,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_ScanExternalReferences_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_ScanExternalReferences_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }
@@ -219,7 +219,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_AutomaticUpdate_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_AutomaticUpdate_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }
@@ -234,7 +234,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_IsOutOfDate_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_IsOutOfDate_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }
@@ -320,7 +320,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_TotalRow_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_TotalRow_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }
@@ -454,7 +454,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_TitleIsHorizontal_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_TitleIsHorizontal_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }
@@ -589,7 +589,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_RepeatTitle_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_RepeatTitle_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }
@@ -611,7 +611,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_RepeatHeaders_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_RepeatHeaders_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }
@@ -633,7 +633,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_UseManualHeights_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_UseManualHeights_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }
@@ -719,7 +719,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool _Result = Module1.AecDbScheduleTable_ScheduleDrawing_get(GetImpObj()) ? true : false;
+                bool _Result = Module1.AecDbScheduleTable_ScheduleDrawing_get(GetImpObj());
                 System.GC.KeepAlive(this);
                 return _Result;
             }

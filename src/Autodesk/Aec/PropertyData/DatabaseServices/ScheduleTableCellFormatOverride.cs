@@ -42,7 +42,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 
@@ -62,7 +62,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 
@@ -89,7 +89,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 
@@ -115,7 +115,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 
@@ -167,7 +167,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 
@@ -193,7 +193,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 
@@ -219,7 +219,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 
@@ -245,7 +245,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 

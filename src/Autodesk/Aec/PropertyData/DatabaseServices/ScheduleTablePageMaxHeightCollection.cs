@@ -160,7 +160,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         {
             // Any non-negative index from the operation counts as a match; equality is decided by
             // the operation, not by this class.
-            bool _Result = m_pOperation.IndexOf(value) >= 0 ? true : false;
+            bool _Result = m_pOperation.IndexOf(value) >= 0;
             System.GC.KeepAlive(this);
             return _Result;
         }

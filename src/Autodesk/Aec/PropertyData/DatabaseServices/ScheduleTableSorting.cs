@@ -65,7 +65,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 
@@ -142,7 +142,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 					imp = 1;
 				}
 				GC.KeepAlive(this);
-				return (byte)imp != 0;
+				return imp != 0;
 			}
 		}
 	}

@@ -111,7 +111,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             // A negative result from IndexOf means the sort order is not in the list.
             int i = m_pOperation.IndexOf(value);
             System.GC.KeepAlive(this);
-            return (i < 0) ? false : true;
+            return i >= 0;
         }
         bool System.Collections.IList.Contains(object value)
         {

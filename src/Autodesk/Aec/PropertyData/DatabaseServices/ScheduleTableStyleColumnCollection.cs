@@ -112,7 +112,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
             // Any negative index counts as absent, not just -1.
             int i = m_pOperation.IndexOf(value);
             System.GC.KeepAlive(this);
-            return (i < 0) ? false : true;
+            return i >= 0;
         }
         bool System.Collections.IList.Contains(object value)
         {

@@ -157,7 +157,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         internal virtual bool Contains(ScheduleTableStyleHeaderNode value)
         {
             // Membership is derived from IndexOf; -1 means not found.
-            return (this.IndexOf(value) != -1 ? true : false);
+            return this.IndexOf(value) != -1;
         }
         #endregion
 

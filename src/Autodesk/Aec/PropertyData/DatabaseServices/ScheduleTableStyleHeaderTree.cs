@@ -130,7 +130,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 				imp = 1;
 			}
 			GC.KeepAlive(this);
-			return (byte)imp != 0;
+			return imp != 0;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -148,7 +148,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
 				imp = 1;
 			}
 			GC.KeepAlive(this);
-			return (byte)imp != 0;
+			return imp != 0;
 		}
 
 		/// <summary>
