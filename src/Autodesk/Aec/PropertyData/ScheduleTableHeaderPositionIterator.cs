@@ -3,8 +3,7 @@ using Autodesk.AutoCAD.Runtime;
 namespace Autodesk.Aec.PropertyData
 {
     /// <summary>
-    /// Wraps a native header position iterator; this file shows only construction and pointer
-    /// access.
+    /// Wraps a native header position iterator; it offers only construction and pointer access.
     /// </summary>
     [WrapperAttribute("AecScheduleTableHeaderPositionIterator")]
     public unsafe class ScheduleTableHeaderPositionIterator : Autodesk.AutoCAD.Runtime.DisposableWrapper
